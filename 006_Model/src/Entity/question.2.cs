@@ -5,17 +5,9 @@ namespace Model.Entity
     /// <summary>
     /// Model层：试题类
     /// </summary>
-    [Serializable]
     public partial class question
     {
-        /// <summary>
-        /// Every field starts null; nothing here requires id or organ_id to be filled before use.
-        /// </summary>
-        public question()
-        { }
         #region Model
-        private string _id;
-        private string _organ_id;
         private string _content;
         private string _type_id;
         /// <summary>
@@ -23,14 +15,6 @@ namespace Model.Entity
         /// before arithmetic.
         /// </summary>
         private int? _num;
-        /// <summary>
-        /// ID
-        /// </summary>
-        public string id
-        {
-            set { _id = value; }
-            get { return _id; }
-        }
         /// <summary>
         /// 机构ID
         /// </summary>

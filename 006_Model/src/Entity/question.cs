@@ -6,7 +6,7 @@ namespace Model.Entity
     /// 反馈类型
     /// </summary>
     [Serializable]
-    public class question
+    public partial class question
     {
         /// <summary>
         /// All properties are unchecked field wrappers, so null or empty type and name values are

@@ -1,0 +1,6 @@
+namespace Model.Bean
+{
+    public class CurriculaArrangeSingIn
+    {
+    }
+}
