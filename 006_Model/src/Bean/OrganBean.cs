@@ -1,6 +1,14 @@
+using System;
+using Model.Entity;
+
 namespace Model.Bean
 {
-    public class OrganBean
+    /// <summary>
+    /// 机构扩展类
+    /// </summary>
+    [Serializable]
+    public class OrganBean : organ
     {
+        public OrganBean() { }
     }
 }
