@@ -45,12 +45,12 @@ namespace EarlyEducationMaster
             if (!LoginInfo.deployInfo.open_message || !LoginInfo.deployInfo.Open_birthday) return;
 
             // Target birthday is today plus InAdvanceDay, e.g. 3 on the 10th selects babies whose
-            // stored birthday is the 13th.
+            // birthday (month and day, any year) is the 13th.
             DateTime SendDate = SystemTimer.GetServerDateTimer().Date.AddDays(LoginInfo.deployInfo.InAdvanceDay);
             // Values above 24 fall back to 10 o'clock.
             int hour = LoginInfo.deployInfo.SendHours > 24 ? 10 : LoginInfo.deployInfo.SendHours;//如果大于24小时则设置为10点发送
 
-            List<Model.Entity.baby> babyList = this.baby_bll.GetModelList(" birthday = '" + SendDate + "' ");
+            List<Model.Entity.baby> babyList = this.baby_bll.GetModelList(" month(birthday) = " + SendDate.Month + " and day(birthday) = " + SendDate.Day + " ");
             if (babyList == null || babyList.Count == 0) return;
 
             //如果到了指定的小时时间

@@ -227,7 +227,7 @@ namespace EarlyEducationMaster.Com.Manage.Groups
         /// </summary>
         private void linkLabelMailRemind_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            List<Model.Entity.baby> babys = this.bindingSourceBaby.DataSource as List<Model.Entity.baby>;
+            List<Model.Entity.baby> babys = new List<Model.Entity.baby>((IEnumerable<Model.Entity.baby>)this.bindingSourceBaby.DataSource);
             new MailPlatform().LoadGroupBaby(babys);
         }
 
@@ -255,6 +255,7 @@ namespace EarlyEducationMaster.Com.Manage.Groups
             }
 
             LoadData(strWhere.ToString());
+            BindDataSource();
         }
 
         private void buttonSearch_MouseEnter(object sender, EventArgs e)
@@ -458,7 +459,7 @@ namespace EarlyEducationMaster.Com.Manage.Groups
         /// </summary>
         private void EditMsgBaby(bool tableType)
         {
-            List<Model.Entity.baby> selectBaby = this.bindingSourceBaby.DataSource as List<Model.Entity.baby>;
+            List<Model.Entity.baby> selectBaby = new List<Model.Entity.baby>((IEnumerable<Model.Entity.baby>)this.bindingSourceBaby.DataSource);
             new SmsPlatform().LoadGroupBaby(selectBaby);
         }
 

@@ -190,10 +190,9 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 								for (int i = 0; i < array2.Length; i++)
 								{
 									string text2 = array2[i];
-									// Only entries with both angle brackets are sent. The phone is
-									// everything after the first '<', with all brackets removed,
-									// so "Tom<123>" gives "123".
-									if (Validator.checkRequired(text2) && text2.IndexOf("<") > -1 && text2.IndexOf(">") > -1)
+									// The phone is everything after the first '<', with all brackets
+									// removed, so "Tom<123>" gives "123" and a bare "123" stays "123".
+									if (Validator.checkRequired(text2))
 									{
 										int num = text2.IndexOf("<") + 1;
 										string phone = text2.Substring(num);
