@@ -380,7 +380,7 @@ namespace EarlyEducationMaster.Com.Tools
         {
             // The leading backslash joins the file name to the folder chosen below.
             string fileName = "\\DataMould.rar";
-            string locationAddr = "http://www.template-host.example/template/file/" + fileName;//文件原地址
+            string locationAddr = System.Configuration.ConfigurationManager.AppSettings["TemplateUrl"] + "DataMould.rar";//文件原地址
             this.folderBrowserDialog1.ShowNewFolderButton = true;
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -556,7 +556,7 @@ namespace EarlyEducationMaster.Com.Tools
                     {
                         string sexStr = dt.Rows[i][3].ToString();
                         // Customers store "男" as "0" and any other text as "1", and a blank cell
-                        // counts as "0". Babies use the opposite codes.
+                        // counts as "0". Babies use the same codes.
                         entity.sex = sexStr == "男" ? "0" : "1";
                     }
                     else
@@ -880,13 +880,13 @@ namespace EarlyEducationMaster.Com.Tools
                     {
                         object obj = dt.Rows[i][3].ToString();
 
-                        // Babies store "男" as "1" and any other text as "0", and a blank cell
-                        // counts as "1". This is the reverse of the customer coding.
-                        baby.Baby.sex = (obj.ToString()) == "男" ? "1" : "0";
+                        // Babies store "男" as "0" and any other text as "1", and a blank cell
+                        // counts as "0", as for customers.
+                        baby.Baby.sex = (obj.ToString()) == "男" ? "0" : "1";
                     }
                     else
                     {
-                        baby.Baby.sex = "1";
+                        baby.Baby.sex = "0";
                     }
                 }
                 catch (Exception)
@@ -950,7 +950,7 @@ namespace EarlyEducationMaster.Com.Tools
                 }
                 catch (Exception)
                 {
-                    falseStr = "Execl表中第 " + (i + 1) + " 行“家庭住址”列数据有误" + falseStr;
+                    falseStr = "Execl表中第 " + (i + 1) + " 行“家长姓名”列数据有误" + falseStr;
                     this.ClearListData(falseStr);
                     new MsgBox().Show(this, falseStr, MsgButtonType.Ok.ToString(), MsgBoxType.error.ToString());
                     break;

@@ -424,7 +424,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
                 {
                     sql += " and";
                 }
-                sql += " birthday = '" + dateTimePickerSearchBrithday.Value + "'";
+                sql += " birthday = '" + dateTimePickerSearchBrithday.Value.ToString("yyyy-MM-dd") + "'";
             }
             pbLoading.Visible = true;
             worker.ActionT(() =>

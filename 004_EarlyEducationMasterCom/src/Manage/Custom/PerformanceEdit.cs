@@ -407,11 +407,14 @@ namespace EarlyEducationMaster.Com.Manage.Custom
                 }
                 else
                 {
-                    // When editing, the existing object from the row's Tag is changed in place. It
-                    // is not copied, so CheckMoney's sum over the rows already includes the new
-                    // amount.
+                    // When editing, a copy of the row's object is changed. The row keeps the old
+                    // share until CheckMoney accepts the copy and HandlePerformance puts it in.
                     ListViewItem lvi = this.listViewPerformances.SelectedItems[0];
-                    performance = lvi.Tag as performance;
+                    performance old = lvi.Tag as performance;
+                    performance = new performance();
+                    performance.id = old.id;
+                    performance.auditing_tag = old.auditing_tag;
+                    performance.auditing_man = old.auditing_man;
                 }
 
                 if (_obj != null && Validator.checkRequired(_obj.baby_id))
@@ -454,7 +457,8 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             {
                 performance performance = lvi.Tag as performance;
 
-                money_clear += decimal.Parse(performance.allot_money.ToString());
+                // For an edit or audit, the selected row counts with the edited copy's amount.
+                money_clear += decimal.Parse((lvi.Selected && !"add".Equals(type) ? performance_old : performance).allot_money.ToString());
 
                 this.performanceList.Add(performance);
             }
@@ -478,8 +482,8 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             }
             else
             {
-                // For an edit or audit, the edited object is already among the rows, so the sum
-                // alone is compared.
+                // For an edit or audit, the edited copy is already in the sum, so the sum alone
+                // is compared.
                 if (money_clear > totalMoney)
                 {
                     new MsgBox().Show(this, "分配金额超出缴纳金额，请仔细检查！", "Ok", "warning");
@@ -501,14 +505,15 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             }
             else
             {
-                // The edited row is removed and a new row is appended for the same object, so it
-                // moves to the bottom of the list. performanceList already holds that object and
-                // is left as is.
+                // The edited row is removed and a new row is appended for the edited copy, so it
+                // moves to the bottom of the list, and performanceList likewise.
                 if (this.listViewPerformances.SelectedItems.Count > 0)
                 {
+                    this.performanceList.Remove(this.listViewPerformances.SelectedItems[0].Tag as performance);
                     this.listViewPerformances.Items.Remove(this.listViewPerformances.SelectedItems[0]);
                 }
                 this.listViewPerformances.Items.Add(EncapObejct(performance));
+                this.performanceList.Add(performance);
             }
           
             InitMoney();

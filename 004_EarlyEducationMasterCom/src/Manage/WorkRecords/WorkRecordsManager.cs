@@ -196,7 +196,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             // Checking Text skips the blank first entry, whose Text is empty.
             if ((item2 != null) && Validator.checkRequired(item2.Text))
             {
-                text = item2.Value.ToString();
+                str5 = item2.Value.ToString();
             }
             title = this.txtTile.Text.Trim().ToString();
             DateTime begintime = this.dateTimePickerBegin.Value;
@@ -267,9 +267,9 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 new MsgBox().Show(this, "提醒时间不能小于当前时间！", "Ok", "warning");
                 return null;
             }
-            // str5 is never set before this point, so every accepted reminder first goes through
-            // AddContent and stores a new type 2 content row. If AddContent refuses or fails,
-            // nothing is returned and no reminder is built.
+            // With no template chosen the typed content first goes through AddContent and is
+            // stored as a new type 2 content row. If AddContent refuses or fails, nothing is
+            // returned and no reminder is built.
             if (flag)
             {
                 if (string.IsNullOrEmpty(str5))
@@ -292,6 +292,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 remind.begindate = begintime;
                 remind.enddate = endtime;
                 remind.time = str3;
+                remind.cycleday = theme;
                 // The cycstatus flag follows the same test as theme: true only when a non-blank
                 // cycle entry was picked.
                 if (Validator.checkRequired(theme))
@@ -1356,7 +1357,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                     model.Is_system = false;
                 }
                 this.code_item_bll.Add(model);
-                this.comboBoxTime.Items.Add(new ListItem(model.id, model.name));
+                this.comboBoxTime.Items.Add(new ListItem(model.value, model.name));
             }
         }
 
