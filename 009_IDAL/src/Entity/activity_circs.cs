@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Model.Entity;
+namespace IDAL.Entity
+{
+    /// <summary>
+    /// 接口层活动参加人表
+    /// </summary>
+    public interface Iactivity_circs
+    {
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool Exists(string id);
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        string Add(Model.Entity.activity_circs model);
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        bool Update(Model.Entity.activity_circs model);
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        bool Delete(string id);
+
+        /// <summary>
+        /// 批量删除数据
+        /// </summary>
+        bool DeleteList(string idlist);
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        Model.Entity.activity_circs GetModel(string id);
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        DataSet GetList(string strWhere);
+    }
+}

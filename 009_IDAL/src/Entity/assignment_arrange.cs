@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+namespace IDAL.Entity
+{
+    /// <summary>
+    /// 接口层作业批改安排表
+    /// </summary>
+    public interface Iassignment_arrange
+    {
+        /// <summary>
+        /// 取当前表最大ID
+        /// </summary>
+        /// <returns></returns>
+        int GetMaxId();
+
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool Exists(string id);
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        bool Add(Model.Entity.assignment_arrange model);
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        bool Update(Model.Entity.assignment_arrange model);
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        bool Delete(string id);
+
+        /// <summary>
+        /// 批量删除数据
+        /// </summary>
+        bool DeleteList(string idlist);
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        Model.Entity.assignment_arrange GetModel(string id);
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        DataSet GetList(string strWhere);
+    }
+}

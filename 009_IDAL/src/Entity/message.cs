@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+namespace IDAL.Entity
+{
+    /// <summary>
+    /// 接口层消息表
+    /// </summary>
+    public interface Imessage
+    {
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool Exists(string id);
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        void Add(Model.Entity.message model);
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        bool Update(Model.Entity.message model);
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        bool Delete(string id);
+
+        /// <summary>
+        /// 根据学校编号删除消息
+        /// </summary>
+        bool DeleteByOrgan(string organId);
+
+        /// <summary>
+        /// 批量删除数据
+        /// </summary>
+        bool DeleteList(string idlist);
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        Model.Entity.message GetModel(string id);
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        DataSet GetList(string strWhere);
+
+        /// <summary>
+        /// 获得学校的消息总数
+        /// </summary>
+        int GetAllMessageNum(string organId);
+    }
+}
