@@ -81,7 +81,7 @@ namespace BLL.Entity
 		public bool Update(Model.Entity.custom model)
 		{
             if (dal.Update(model)) {
-                Common.DataCache.RemoveKeysCache("customDataSet|"+ "CustomModel-" + model.id);
+                Common.DataCache.RemoveKeysCache("customDataSet|"+ "customModel-" + model.id);
 				return true;
 			}
             return false;

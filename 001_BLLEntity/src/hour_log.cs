@@ -47,7 +47,7 @@ namespace BLL.Entity
         {
             if (dal.Update(model))
             {
-                DataCache.RemoveKeysCache("hour_logDataSet" + "|" + "babyModel-" + model.id);
+                DataCache.RemoveKeysCache("hour_logDataSet" + "|" + "hour_logModel-" + model.id);
                 return true;
             }
             return false;
@@ -58,7 +58,7 @@ namespace BLL.Entity
         {
             if (dal.Delete(id))
             {
-                DataCache.RemoveKeysCache("hour_logListBean" + "|" + "hour_logDataSet" + "|" + "babyModel-" + id);
+                DataCache.RemoveKeysCache("hour_logListBean" + "|" + "hour_logDataSet" + "|" + "hour_logModel-" + id);
                 return true;
             }
             return false;
@@ -79,7 +79,7 @@ namespace BLL.Entity
             Model.Entity.hour_log model = null;
             try
             {
-                model = DataCache.GetModelCache("babyModel-" + id, id, dal.GetModel(id)) as Model.Entity.hour_log;
+                model = DataCache.GetModelCache("hour_logModel-" + id, id, dal.GetModel(id)) as Model.Entity.hour_log;
             }
             catch (Exception err)
             {

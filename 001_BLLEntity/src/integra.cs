@@ -144,19 +144,19 @@ namespace BLL.Entity
             return ds;
         }
         //积分统计List
-        public List<baby> GetListBabyIntegate(DataSet ds)
+        public List<Model.Entity.baby> GetListBabyIntegate(DataSet ds)
         {
-            List<baby> IntList = new List<baby>();
+            List<Model.Entity.baby> IntList = new List<Model.Entity.baby>();
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
                 int rowsCount = dt.Rows.Count;
                 if (rowsCount > 0)
                 {
-                    baby model;
+                    Model.Entity.baby model;
                     for (int n = 0; n < rowsCount; n++)
                     {
-                        model = new baby();
+                        model = new Model.Entity.baby();
                         if (dt.Rows[n]["id"] != null && dt.Rows[n]["id"].ToString() != "")
                         {
                             model.id = dt.Rows[n]["id"].ToString();
