@@ -69,6 +69,7 @@ namespace EarlyEducationMaster.Com.Tools
             // 
             // ExcelDataErrorInfo
             // 
+            this.ClientSize = new System.Drawing.Size(540, 420);
             this.Name = "ExcelDataErrorInfo";
             this.Opacity = 1D;
             this.Text = "数据导入-错误信息";

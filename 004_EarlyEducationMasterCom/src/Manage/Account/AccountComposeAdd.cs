@@ -170,6 +170,7 @@ namespace EarlyEducationMaster.Com.Manage.Account
             // 
             // AccountComposeAdd
             // 
+            this.ClientSize = new System.Drawing.Size(460, 360);
             this.Name = "AccountAdd";
             this.Opacity = 1D;
             this.Text = "会员缴费";

@@ -139,6 +139,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             // 
             // CurriculaEdit
             // 
+            this.ClientSize = new System.Drawing.Size(460, 440);
             this.Name = "CurriculaEdit";
             this.Opacity = 1D;
             this.Text = "会员选课";

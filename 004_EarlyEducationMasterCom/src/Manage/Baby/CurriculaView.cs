@@ -87,6 +87,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             // 
             // CurriculaView
             // 
+            this.ClientSize = new System.Drawing.Size(460, 440);
             this.Name = "CurriculaView";
             this.Opacity = 1D;
             this.Text = "已选课程";

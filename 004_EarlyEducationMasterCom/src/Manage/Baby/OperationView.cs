@@ -105,6 +105,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             // 
             // OperationView
             // 
+            this.ClientSize = new System.Drawing.Size(640, 460);
             this.Name = "OperationView";
             this.Opacity = 1D;
             this.Text = "交易记录";

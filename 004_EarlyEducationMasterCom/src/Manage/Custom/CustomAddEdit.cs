@@ -288,6 +288,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             // 
             // CustomAddEdit
             // 
+            this.ClientSize = new System.Drawing.Size(460, 500);
             this.Name = "CustomAddEdit";
             this.Opacity = 1D;
             this.Text = "客户信息";
