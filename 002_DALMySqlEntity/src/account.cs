@@ -81,7 +81,6 @@ namespace DAL.MySql.Entity
 			strSql.Append("custom_id=@custom_id");
 			strSql.Append(" where id=@id");
 			DbBase dbHelperSQL=DalAction.GetHelper(); 
-			dbHelperSQL.AddParameters("@id",model.id,System.Data.DbType.String,50);
 			dbHelperSQL.AddParameters("@baby_id",model.baby_id,System.Data.DbType.String,50);
 			dbHelperSQL.AddParameters("@cashNumber",model.cashNumber,System.Data.DbType.Decimal,20);
 			dbHelperSQL.AddParameters("@way",model.way,System.Data.DbType.String,20);

@@ -430,7 +430,7 @@ namespace DAL.MySql.Entity
         {
             DbBase db = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select id,f_id,code,title,taxis,level,link,remark,icoName,is_hidden,is_supe_management from menu where id in (select menu_id from role_menu where role_id in (select role_id from user_role where user_id = @user_id");
+            strSql.Append("select id,f_id,code,title,taxis,level,link,remark,is_system,icoName,is_hidden,is_supe_management from menu where id in (select menu_id from role_menu where role_id in (select role_id from user_role where user_id = @user_id");
             strSql.Append("))");
             strSql.Append(" and level = ");
             strSql.Append(level);
