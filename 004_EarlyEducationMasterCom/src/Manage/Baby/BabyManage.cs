@@ -13,6 +13,7 @@ using Model.Entity;
 using Model.Bean;
 using TimerClass;
 using Common;
+using ValidatorForm = Common.ValidatorForm;
 
 namespace EarlyEducationMaster.Com.Manage.Baby
 {

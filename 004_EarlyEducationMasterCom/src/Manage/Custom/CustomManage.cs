@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Model.Bean;
-using Common;
+using Common.ValidatorForm;
 using EarlyEducationMaster.Config;
 using EarlyEducationMaster.Com.Tools;
 using EarlyEducationMaster.Com.PublicFrom;
@@ -46,7 +46,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         #region 表格按钮操作[1.添加,2.修改,3.删除,4.回访,5.导入]
         private void toolStripButtonAdd_Click(object sender, EventArgs e)
         {
-            if (ValidatorForm.ValidatorFormOpen.isOpenForm("CustomAddEdit"))
+            if (ValidatorFormOpen.isOpenForm("CustomAddEdit"))
             {
                 new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog2(this, "-1");
             }
@@ -55,7 +55,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         private void toolStripButtonEdit_Click(object sender, EventArgs e)
         {
             CustomBeam model = SelectedCustom();
-            if (model != null && ValidatorForm.ValidatorFormOpen.isOpenForm("CustomAddEdit"))
+            if (model != null && ValidatorFormOpen.isOpenForm("CustomAddEdit"))
             {
                 new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog2(this, model.id);
             }
@@ -84,7 +84,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         private void toolStripButtonVisit_Click(object sender, EventArgs e)
         {
             CustomBeam model = SelectedCustom();
-            if (model != null && ValidatorForm.ValidatorFormOpen.isOpenForm("VisitEdit"))
+            if (model != null && ValidatorFormOpen.isOpenForm("VisitEdit"))
             {
                 new VisitEdit().ShowCurriculaAddEditDialog(this, model);
             }
@@ -92,7 +92,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
 
         private void toolStripButtonImport_Click(object sender, EventArgs e)
         {
-            if (ValidatorForm.ValidatorFormOpen.isOpenForm("DataExcelForm"))
+            if (ValidatorFormOpen.isOpenForm("DataExcelForm"))
             {
                 new DataExcelForm(new LoadDataGridViewCustomHandler(this.LoadAllDataGridViewData)).ShowObjectDataExcelDialog(this, "-1");
             }

@@ -1,6 +1,7 @@
 namespace EarlyEducationMaster.Com.Manage.WorkRecords
 {
     using Common;
+    using ValidatorForm = Common.ValidatorForm;
     using Common.ComboBoxItem;
     using EarlyEducationMaster.Com.Manage.Custom;
     using EarlyEducationMaster.Com.Manage.PublicFrom;
@@ -685,7 +686,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             this.panelViewOtherTimes.SuspendLayout();
             this.panelViewMessageHead.SuspendLayout();
             ((ISupportInitialize)this.dataGridView1).BeginInit();
-            this.bindingSourceCustom.BeginInit();
+            ((ISupportInitialize)this.bindingSourceCustom).BeginInit();
             this.panel2.SuspendLayout();
             base.SuspendLayout();
             base.labelTitle.Size = new Size(0x43, 14);
@@ -1250,7 +1251,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             this.panelViewMessageHead.ResumeLayout(false);
             this.panelViewMessageHead.PerformLayout();
             ((ISupportInitialize)this.dataGridView1).EndInit();
-            this.bindingSourceCustom.EndInit();
+            ((ISupportInitialize)this.bindingSourceCustom).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             base.ResumeLayout(false);
