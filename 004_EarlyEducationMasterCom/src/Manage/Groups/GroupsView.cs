@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using EarlyEducationMaster.Properties;
 using EarlyEducationMaster.Config;
 using Common;
+using ComboBoxItem = Common.ComboBoxItem;
 using EarlyEducationMaster.Com.Tools;
 using BLL.Entity;
 using Model.Entity;

@@ -1,5 +1,6 @@
 using BLL.Entity;
 using Common;
+using ValidatorForm = Common.ValidatorForm;
 using Common.ComboBoxItem;
 using EarlyEducationMaster.Com.Manage.Baby;
 using EarlyEducationMaster.Com.Manage.PublicFrom;
