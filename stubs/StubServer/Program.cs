@@ -2,6 +2,9 @@
 // Stands in for:
 //   - the template download host of Tools/DataExcelForm (app setting "TemplateUrl"): GET /files/<name>
 //     returns the file <name> from the folder given on the command line (stubs/files: DataMould.rar).
+//   - the SMS gateway of Common.MessageSender (SmsGatewayUrl): POST /sms, see SmsGateway.cs;
+//   - the mail server of Common.MailSender (SmtpHost/SmtpPort): an SMTP sink on 127.0.0.1:2525, see SmtpSink.cs.
+//   Both record what they are sent under $STUB_RECORDS (default <temp>/eem-stubs): sms.log, mail.log.
 // Later stand-ins (SMS gateway, time service, update server) add a line to Routes: path prefix -> handler.
 // Usage: mono StubServer.exe <files folder> [prefix, default http://127.0.0.1:8765/]
 using System;
@@ -21,6 +24,7 @@ namespace StubServer
         private static readonly Dictionary<string, Action<HttpListenerContext>> Routes = new Dictionary<string, Action<HttpListenerContext>>
         {
             { "/files/", ServeFile },
+            { "/sms", SmsGateway.Handle },
         };
 
         private static void Main(string[] args)
@@ -30,6 +34,7 @@ namespace StubServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
+            SmtpSink.Start(2525);
             Console.WriteLine("StubServer on " + prefix + ", files from " + filesFolder);
             while (true)
             {
