@@ -24,9 +24,9 @@ VALUES ('deploy-demo', 'organ-demo', '', '', '示例早教中心', '[宝宝名�
 -- ---------------------------------------------------------------- system account
 
 -- The login compares login_password with Common.Encrypt.Encode(typed password).
--- PASSWORD
+-- The password of admin is "admin".
 INSERT INTO user (id, name, phone, email, login_name, login_password, is_lock, createdate, is_system, organ_id, headName, guide)
-VALUES ('user-admin', '系统管理员', '', '', 'admin', '@@ADMIN_PASSWORD@@', 0, NOW(), 1, 'organ-demo', '', 0);
+VALUES ('user-admin', '系统管理员', '', '', 'admin', 'Jnb6tXg2wkw=', 0, NOW(), 1, 'organ-demo', '', 0);
 
 -- ---------------------------------------------------------------- posts
 
