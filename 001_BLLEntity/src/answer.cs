@@ -78,11 +78,15 @@ namespace BLL.Entity
         /// </summary>
         public bool DeleteByQuestion(string questionId)
         {
+            List<Model.Entity.answer> answers = GetAnswerByQuestionAndBaby(questionId, "-1");
             if (dal.DeleteByQuestion(questionId))
             {
-                // The per-model key is built from the question id, not from any answer id. Answer
-                // models cached under their own ids stay in the cache.
-                DataCache.RemoveKeysCache("answerListBean|answerDataSet|answerModel-" + questionId);
+                // The answers of the question, read before the delete, are removed under their own ids.
+                DataCache.RemoveKeysCache("answerListBean|answerDataSet");
+                foreach (Model.Entity.answer item in answers)
+                {
+                    DataCache.RemoveKeysCache("answerModel-" + item.id);
+                }
                 return true;
             }
             return false;

@@ -21,11 +21,6 @@ namespace BLL.Entity
 			}
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		#region  BasicMethod
 		/// <summary>
 		/// 增加一条数据
@@ -134,7 +129,7 @@ namespace BLL.Entity
 		/// <param name="babyId">宝贝ID</param>
 		public List<Model.Entity.baby_arrange> GetBabyArrangesByBaby(string babyId)
 		{
-			return GetModelList("baby_id='" + EscapeSql(babyId) + "'");
+			return DataTableToList(dal.GetListByBaby(babyId));
 		}
 
 		/// <summary>
@@ -144,7 +139,7 @@ namespace BLL.Entity
 		/// <param name="addStr">附加条件</param>
 		public List<Model.Entity.baby_arrange> GetBabyArrangesByArrange(string arrangeId, string addStr)
 		{
-			return GetModelList("arrange_id='" + EscapeSql(arrangeId) + "' " + addStr);
+			return DataTableToList(dal.GetListByArrange(arrangeId, addStr));
 		}
 
 		/// <summary>
@@ -163,12 +158,7 @@ namespace BLL.Entity
 		/// <param name="date">只计此时间之前的签到，空为全部</param>
 		public int[] GetCurriculaNumber(string id, string arrangeId, string date)
 		{
-			string where = "baby_arrange_id='" + EscapeSql(id) + "' and curricula_table_id in (select id from curricula_table where arrange_id='" + EscapeSql(arrangeId) + "')";
-			if (!string.IsNullOrEmpty(date))
-			{
-				where += " and signtime < '" + EscapeSql(date) + "'";
-			}
-			int used = new hour_log().GetModelList(where).Count;
+			int used = dal.GetUsedCurricula(id, arrangeId, date);
 			Model.Entity.baby_arrange model = dal.GetModel(id);
 			return new int[] { used, (model == null ? 0 : model.curricula_number) - used };
 		}

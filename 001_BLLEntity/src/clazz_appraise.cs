@@ -21,11 +21,6 @@ namespace BLL.Entity
 			}
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		#region  BasicMethod
 		/// <summary>
 		/// 增加一条数据
@@ -127,7 +122,7 @@ namespace BLL.Entity
 		/// <param name="tableId">课程表ID</param>
 		public List<Model.Entity.clazz_appraise> GetListByArrange(string tableId)
 		{
-			return GetModelList("arrange_id='" + EscapeSql(tableId) + "' order by createdate");
+			return DataTableToList(dal.GetListByArrange(tableId));
 		}
 		#endregion  ExtensionMethod
 	}

@@ -21,11 +21,6 @@ namespace BLL.Entity
 			}
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		#region  BasicMethod
 		/// <summary>
 		/// 增加一条数据
@@ -139,7 +134,7 @@ namespace BLL.Entity
 		/// <param name="groupsId">分组ID</param>
 		public List<Model.Entity.baby> GetBabysByGroups(string groupsId)
 		{
-			return new baby().GetModelList("id in (select baby_id from baby_groups where groups_id='" + EscapeSql(groupsId) + "')");
+			return new baby().DataTableToList(DataAccess.CreateBaby().GetListByGroups(groupsId));
 		}
 
 		/// <summary>

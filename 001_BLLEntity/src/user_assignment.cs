@@ -25,11 +25,6 @@ namespace BLL.Entity
 			}
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		#region  BasicMethod
 		/// <summary>
 		/// 增加一条数据
@@ -62,7 +57,7 @@ namespace BLL.Entity
 		/// <param name="userId">用户ID</param>
 		public List<Model.Entity.popedom> GetPopedomListByUserID(string userId)
 		{
-			return new popedom().GetModelList("id in (select popedom_id from user_assignment where user_id='" + EscapeSql(userId) + "')");
+			return new popedom().DataTableToList(DataAccess.CreatePopedom().GetListByUser(userId));
 		}
 
 		/// <summary>

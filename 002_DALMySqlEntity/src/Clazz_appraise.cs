@@ -205,6 +205,19 @@ namespace DAL.MySql.Entity
                 return false;
             }
         }
+        /// <summary>
+        /// 获取课程表的评课
+        /// </summary>
+        /// <param name="arrangeId">课程表ID</param>
+        public DataSet GetListByArrange(string arrangeId)
+        {
+            DbBase dbHelperSQL = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,arrange_id,content,appraiseuser,createdate ");
+            strSql.Append(" FROM clazz_appraise where arrange_id=@arrange_id order by createdate");
+            dbHelperSQL.AddParameters("@arrange_id", arrangeId, DbType.String, 50);
+            return dbHelperSQL.Query(strSql.ToString());
+        }
         #endregion  BasicMethod
     }
 }

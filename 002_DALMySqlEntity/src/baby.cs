@@ -333,6 +333,27 @@ namespace DAL.MySql.Entity
             return dbhelper.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 分组中的幼儿
+        /// </summary>
+        /// <param name="groups_id">分组ID</param>
+        public DataSet GetListByGroups(string groups_id)
+        {
+            DbBase dbhelper = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,name,nickname,englishname,sex,birthday,address,createdate,headName ");
+            strSql.Append(" FROM baby where 1=1 ");
+            if (!Model.Bean.LoginInfo.loginUser.Is_system && Model.Bean.LoginInfo.loginUser.organ_id != null && Model.Bean.LoginInfo.loginUser.organ_id.Trim().Length > 0)
+            {
+                strSql.Append(" and organ_id = @organid");
+                dbhelper.AddParameters("@organid", Model.Bean.LoginInfo.loginUser.organ_id, DbType.String, 50);
+            }
+            strSql.Append(" and id in (select baby_id from baby_groups where groups_id=@groups_id)");
+            dbhelper.AddParameters("@groups_id", groups_id, DbType.String, 50);
+            strSql.Append(" order by createdate desc");
+            return dbhelper.Query(strSql.ToString());
+        }
+
         public DataSet QuerySql(string sql)
         {
             DbBase dbhelper = DalAction.GetHelper();

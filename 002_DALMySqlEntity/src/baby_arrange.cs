@@ -292,6 +292,50 @@ namespace DAL.MySql.Entity
             return db.Exists(strSql.ToString());
         }
 
+        /// <summary>
+        /// 获取宝贝的排课
+        /// </summary>
+        public DataSet GetListByBaby(string babyId)
+        {
+            DbBase db = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,arrange_id,baby_id,curricula_number,begin_date,end_date,create_date ");
+            strSql.Append(" FROM baby_arrange where baby_id=@baby_id");
+            db.AddParameters("@baby_id", babyId, DbType.String, 50);
+            return db.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获取排课下的宝贝排课,addStr为附加条件
+        /// </summary>
+        public DataSet GetListByArrange(string arrangeId, string addStr)
+        {
+            DbBase db = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,arrange_id,baby_id,curricula_number,begin_date,end_date,create_date ");
+            strSql.Append(" FROM baby_arrange where arrange_id=@arrange_id " + addStr);
+            db.AddParameters("@arrange_id", arrangeId, DbType.String, 50);
+            return db.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 宝贝排课已上课时(签到数),date不为空时只计此时间之前的签到
+        /// </summary>
+        public int GetUsedCurricula(string id, string arrangeId, string date)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select count(1) from hour_log ");
+            strSql.Append(" where baby_arrange_id=@id and curricula_table_id in (select id from curricula_table where arrange_id=@arrange_id)");
+            DbBase db = DalAction.GetHelper();
+            db.AddParameters("@id", id, DbType.String, 50);
+            db.AddParameters("@arrange_id", arrangeId, DbType.String, 50);
+            if (!string.IsNullOrEmpty(date))
+            {
+                strSql.Append(" and signtime < @signtime");
+                db.AddParameters("@signtime", date, DbType.String);
+            }
+            return int.Parse(db.GetSingle(strSql.ToString()).ToString());
+        }
         public System.Data.DataSet GetSqlList(string sql)
         {
             DbBase db = DalAction.GetHelper();

@@ -180,6 +180,19 @@ namespace DAL.MySql.Entity
             return helper.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 获取用户的权限列表
+        /// </summary>
+        /// <param name="userId">用户ID</param>
+        public DataSet GetListByUser(string userId)
+        {
+            DbBase helper = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,code,name,remark ");
+            strSql.Append(" FROM popedom where id in (select popedom_id from user_assignment where user_id=@user_id)");
+            helper.AddParameters("@user_id", userId, DbType.String, 50);
+            return helper.Query(strSql.ToString());
+        }
         #endregion  ExtensionMethod
     }
 }

@@ -72,6 +72,12 @@ namespace IDAL.Entity
         /// <param name="activity_id">活动ID</param>
         DataSet GetListByNotActivity(string activity_id);
 
+        /// <summary>
+        /// 分组中的幼儿
+        /// </summary>
+        /// <param name="groups_id">分组ID</param>
+        DataSet GetListByGroups(string groups_id);
+
         DataSet QuerySql(string sql);
     }
 }

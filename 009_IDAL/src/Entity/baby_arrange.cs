@@ -56,6 +56,21 @@ namespace IDAL.Entity
 
         bool CheckBabyArrangeExists(string arrangeId, string babyId);
 
+        /// <summary>
+        /// 获取宝贝的排课
+        /// </summary>
+        DataSet GetListByBaby(string babyId);
+
+        /// <summary>
+        /// 获取排课下的宝贝排课,addStr为附加条件
+        /// </summary>
+        DataSet GetListByArrange(string arrangeId, string addStr);
+
+        /// <summary>
+        /// 宝贝排课已上课时(签到数),date不为空时只计此时间之前的签到
+        /// </summary>
+        int GetUsedCurricula(string id, string arrangeId, string date);
+
         System.Data.DataSet GetSqlList(string sql);
     }
 }

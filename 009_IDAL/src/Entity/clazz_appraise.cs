@@ -49,5 +49,11 @@ namespace IDAL.Entity
         /// </summary>
         /// <param name="id">课程计划</param>
         bool DeleteByCurriculaTable(string id);
+
+        /// <summary>
+        /// 获取课程表的评课
+        /// </summary>
+        /// <param name="arrangeId">课程表ID</param>
+        DataSet GetListByArrange(string arrangeId);
     }
 }

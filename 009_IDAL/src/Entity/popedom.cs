@@ -47,5 +47,11 @@ namespace IDAL.Entity
         /// 获得数据列表
         /// </summary>
         DataSet GetList(string strWhere);
+
+        /// <summary>
+        /// 获取用户的权限列表
+        /// </summary>
+        /// <param name="userId">用户ID</param>
+        DataSet GetListByUser(string userId);
     }
 }
