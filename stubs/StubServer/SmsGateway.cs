@@ -57,7 +57,7 @@ namespace StubServer
                 lock (typeof(SmsGateway))
                 {
                     File.AppendAllText(Path.Combine(RecordFolder, "sms.log"),
-                        DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + phones + "\t" + content.Replace("\r", "").Replace("\n", "\\n") + "\n", Encoding.UTF8);
+                        DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + phones + "\t" + content.Replace("\r", "").Replace("\n", "\\n") + "\n", new UTF8Encoding(false));
                 }
             }
             Console.WriteLine("sms " + phones + ": " + answer);

@@ -94,7 +94,7 @@ namespace StubServer
             block.Append(body.TrimEnd('\n')).Append("\n----\n");
             lock (typeof(SmtpSink))
             {
-                File.AppendAllText(Path.Combine(SmsGateway.RecordFolder, "mail.log"), block.ToString(), Encoding.UTF8);
+                File.AppendAllText(Path.Combine(SmsGateway.RecordFolder, "mail.log"), block.ToString(), new UTF8Encoding(false));
             }
             Console.WriteLine("mail to " + string.Join("|", to));
         }
