@@ -328,7 +328,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
                     this.message_bll.Add(message);
                 }
                 // The dialog closes only when the message box returns true.
-                if (new MsgBox().Show(this, "短信配置保存成功！", "Ok", "succsess"))
+                if (new MsgBox().Show(this, "短信配置保存成功！", "Ok", "success"))
                 {
                     this.Close();
                 }

@@ -703,14 +703,14 @@ namespace EarlyEducationMaster.Com.Manage.Question
             string answer = txtAnswer.Text;
             DateTime visitDate = dateTimePickerVisitDate.Value;
             // A missing member or visitor opens the matching picker panel along with the warning.
-            if (string.IsNullOrEmpty(txtBaby.Text.Trim()))
+            if (string.IsNullOrEmpty(txtBaby.Text.Trim()) || listBoxbaby.SelectedItem == null)
             {
                 panelBoby.Visible = true;
                 new MsgBox().Show(this, "请选择回答会员！", "Ok", "warning");
                 return;
 
             }
-            if (string.IsNullOrEmpty(txtVisitor.Text.Trim()))
+            if (string.IsNullOrEmpty(txtVisitor.Text.Trim()) || listBoxVisitor.SelectedItem == null)
             {
                 panelAccount.Visible = true;
                 new MsgBox().Show(this, "请选择回访人！", "Ok", "warning");

@@ -549,6 +549,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
                 strSearch = strSearch + "name like '%" + EscapeSqlText(this.myTextBoxSearchValue.Text.Trim()) + "%'";
             }
             this.LoadDataGridViewQuestion(strSearch);
+            this.BindGridView();
             this.UpdateEditDeleteButtonStatus();
         }
 
@@ -567,6 +568,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
                         strSearch = strSearch + "name like '%" + EscapeSqlText(this.myTextBoxSearchValue.Text.Trim()) + "%'";
                     }
                     this.LoadDataGridViewQuestion(strSearch);
+                    this.BindGridView();
                     this.UpdateEditDeleteButtonStatus();
                 }
             }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using EarlyEducationMaster.Com.Manage.PublicFrom;
 using EarlyEducationMaster.Config;
 using EarlyEducationMaster.Com.Tools;
-using EarlyEducationMaster.Com.Main.Main;
+using static EarlyEducationMaster.Com.Main.Main;
 using Common;
 using Model.Entity;
 using Model.Bean;

@@ -462,7 +462,7 @@ namespace EarlyEducationMaster.Com.Manage.User
             user.login_password = Encrypt.Encode(this.textBoxPassword.Text.ToString() == null ? "" : this.textBoxPassword.Text.ToString());
             user.is_lock = Convert.ToInt32(this.radIsLock.Checked);
             //新增时是否为是否为大区数据类型
-            user.Is_system = false;
+            if (this.isAdd) user.Is_system = false;
             return user;
         }
 
