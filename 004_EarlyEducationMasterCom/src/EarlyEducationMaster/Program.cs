@@ -33,6 +33,7 @@ namespace EarlyEducationMaster
             // ValidatedLogin shows.
             getLoginForm().checkUpdate();
           }));
+          getLoginForm();
           updateThread.Start();
           //获取登录界面
           if (ValidatedLogin())
