@@ -35,6 +35,34 @@ namespace EarlyEducationMaster.Tests
             return Ui.Step(() => Ui.Click(form, "buttonSubmit_Click"));
         }
 
+        /// <summary>
+        /// Posts work-done callbacks (WorkerHelper) to this test's UI thread: Mono's WindowsFormsSynchronizationContext
+        /// posts to the first UI thread of the process, which an earlier test has ended.
+        /// </summary>
+        private class ThisThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control control = new Control();
+            public ThisThreadContext() { control.CreateControl(); }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { control.Invoke(d, state); }
+
+            public static void Install()
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SetSynchronizationContext(new ThisThreadContext());
+            }
+        }
+
+        /// <summary>Acts in a modal dialog from its own message loop once its data has loaded.</summary>
+        private static void WhenReady(Form dialog, Func<bool> ready, Action act)
+        {
+            dialog.BeginInvoke(new Action(() =>
+            {
+                if (ready()) act();
+                else { System.Threading.Thread.Sleep(20); WhenReady(dialog, ready, act); }
+            }));
+        }
+
         private static bool Login(string name, string password, string organCode, out string shown)
         {
             Splash.UserName = name; Splash.PassWord = password; Splash.OrganCodeID = organCode;
@@ -46,7 +74,7 @@ namespace EarlyEducationMaster.Tests
         private static void AddUser(string id, string organId, string login, string password)
         {
             Db.Exec("insert into user (id, name, phone, email, login_name, login_password, is_lock, createdate, is_system, organ_id, headName, guide) " +
-                "values (@p0, '测试员工', '13800000000', @p1, @p1, @p2, 0, now(), 0, @p3, '', 0)", id, login, Common.Encrypt.Encode(password), organId);
+                "values (@p0, '测试员工', '13800000000', @p1, @p4, @p2, 0, now(), 0, @p3, '', 0)", id, login + "@test.cn", Common.Encrypt.Encode(password), organId, login);
         }
 
         private static void AddOrgan(string id, string code, int userLimit)
@@ -227,30 +255,37 @@ namespace EarlyEducationMaster.Tests
             {
                 Ui.Sta(() =>
                 {
+                    ThisThreadContext.Install();
                     Session.Admin();
                     ArticleManage list = new ArticleManage();
                     list.Show();
                     Assert.Contains("文章信息保存成功！", Ui.Step(() => Ui.Click(list, "button_Add_Click"), onDialog: f =>
                     {
-                        Ui.Pump(800);
                         ComboBox channels = Ui.Get<ComboBox>(f, "comboBoxChannel");
-                        channels.SelectedItem = channels.Items.Cast<ListItem>().Single(i => i.Value.ToString() == channelId);
-                        Type(f, "myTextBoxTitle", title);
-                        Type(f, "myTextBoxContent", "正文");
-                        Ui.Click(f, "buttonSubmit_Click");
+                        WhenReady(f, () => channels.Items.Count > 1, () =>
+                        {
+                            channels.SelectedItem = channels.Items.Cast<ListItem>().Single(i => i.Value.ToString() == channelId);
+                            Type(f, "myTextBoxTitle", title);
+                            Type(f, "myTextBoxContent", "正文");
+                            Ui.Click(f, "buttonSubmit_Click");
+                        });
                     }).Single());
                     Assert.Equal(channelId, Db.Scalar("select channel_id from article where title=@p0", title));
 
                     DataGridView grid = Ui.Get<DataGridView>(list, "dataGridViewArticle");
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Model.Entity.article)r.DataBoundItem).title == title).Cells[0];
+                    string loaded = null;
                     Assert.Contains("文章信息保存成功！", Ui.Step(() => Ui.Click(list, "btnEdit_Click"), onDialog: f =>
                     {
-                        Ui.Pump(800);
-                        Assert.Equal(title, Ui.Get<TextBox>(f, "myTextBoxTitle").Text);
-                        Assert.Equal("  测试栏目", Ui.Get<ComboBox>(f, "comboBoxChannel").Text);
-                        Type(f, "myTextBoxTitle", title + "改");
-                        Ui.Click(f, "buttonSubmit_Click");
+                        ComboBox channels = Ui.Get<ComboBox>(f, "comboBoxChannel");
+                        WhenReady(f, () => channels.SelectedIndex > 0, () =>
+                        {
+                            loaded = Ui.Get<TextBox>(f, "myTextBoxTitle").Text + "/" + channels.Text.Trim();
+                            Type(f, "myTextBoxTitle", title + "改");
+                            Ui.Click(f, "buttonSubmit_Click");
+                        });
                     }).Single());
+                    Assert.Equal(title + "/测试栏目", loaded);
                     Assert.Equal("正文", Db.Scalar("select content from article where title=@p0", title + "改"));
                     Assert.Equal("1", Db.Scalar("select count(*) from article where channel_id=@p0", channelId).ToString());
                     list.Close();
@@ -289,7 +324,7 @@ namespace EarlyEducationMaster.Tests
                     Func<string, ListViewItem> item = id => points.Items.Cast<ListViewItem>().SingleOrDefault(i => ((Model.Entity.integra)i.Tag).id == id);
                     item(approve).Checked = true;
                     Assert.Contains("积分审核成功！", Ui.Step(() => Ui.Call(form, "linkLabelAuditing_LinkClicked_1", form, null)).Single());
-                    Assert.Equal("1", Db.Scalar("select is_auditing from integra where id=@p0", approve).ToString());
+                    Assert.True(Convert.ToBoolean(Db.Scalar("select is_auditing from integra where id=@p0", approve)));
                     Assert.Null(item(approve));
 
                     // an approved point cannot be cancelled; the pending one is
@@ -315,6 +350,7 @@ namespace EarlyEducationMaster.Tests
         public void QuestionWithAnswersAddedSearchedAndDeleted()
         {
             string babyId = NewId(), name = "问卷" + babyId.Substring(0, 8);
+            AddUser(babyId, "organ-demo", "q" + babyId.Substring(0, 8), "pw123");
             Db.Exec("insert into baby (id, name, sex, birthday, createdate, organ_id) values (@p0, '测试宝宝', '0', now(), now(), 'organ-demo')", babyId);
             try
             {
@@ -342,10 +378,12 @@ namespace EarlyEducationMaster.Tests
                     Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                     Ui.Click(list, "btnEdit_Click");
                     QuestionAddEdit edit = Opened<QuestionAddEdit>();
+                    Ui.Get<TabControl>(edit, "tabControlEx1").SelectedIndex = (int)UserEditTab.UserAnswerTable;
+                    Ui.Pump();
                     for (int i = 0; i < 2; i++)
                     {
                         Pick(edit, "listBoxbaby", "listBoxbaby_MouseDoubleClick", babyId);
-                        Pick(edit, "listBoxVisitor", "listBoxVisitor_MouseDoubleClick", "user-admin");
+                        Pick(edit, "listBoxVisitor", "listBoxVisitor_MouseDoubleClick", babyId);
                         Type(edit, "txtAnswer", "满意" + i);
                         Ui.Call(edit, "linkLabelAnswerAdd_LinkClicked", edit, null);
                         if (i == 0)
@@ -370,7 +408,7 @@ namespace EarlyEducationMaster.Tests
             }
             finally
             {
-                Db.Exec("delete from answer where question_id in (select id from question where name=@p0); delete from question where name=@p0; delete from baby where id=@p1", name, babyId);
+                Db.Exec("delete from answer where question_id in (select id from question where name=@p0); delete from question where name=@p0; delete from baby where id=@p1; delete from user where id=@p1", name, babyId);
             }
         }
     }
