@@ -31,7 +31,21 @@ namespace EarlyEducationMaster.Com.Login
         /// </summary>
         public void checkUpdate()
         {
-            // 检查更新由单独的需求实现
+            try
+            {
+                // 服务器版本比当前程序新时显示更新窗体：下载、删除 DeleteList 中的文件并解压到程序目录
+                updateSoft.UpdateWin update = new updateSoft.UpdateWin();
+                string version = update.GetVersons("Version");
+                if (!string.IsNullOrEmpty(version) && new Version(version) > new Version(Application.ProductVersion))
+                {
+                    Application.Run(update);
+                }
+            }
+            catch (Exception ex)
+            {
+                // 更新服务器不可用时只记日志，登录照常进行
+                ExceptionClass.ExceptionHandle(ex);
+            }
         }
 
         #endregion
