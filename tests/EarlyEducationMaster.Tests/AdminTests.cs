@@ -71,6 +71,14 @@ namespace EarlyEducationMaster.Tests
             return ok;
         }
 
+        /// <summary>Logs in the given account as the login dialog leaves it (Session.Admin for any account).</summary>
+        private static void LogInAs(Model.Entity.user user)
+        {
+            LoginInfo.loginUser = user;
+            LoginInfo.organInfo = new BLL.Entity.organ().GetModel(user.organ_id);
+            LoginInfo.deployInfo = new BLL.Entity.deploy().GetModel(user.organ_id);
+        }
+
         private static void AddUser(string id, string organId, string login, string password)
         {
             Db.Exec("insert into user (id, name, phone, email, login_name, login_password, is_lock, createdate, is_system, organ_id, headName, guide) " +
@@ -186,7 +194,7 @@ namespace EarlyEducationMaster.Tests
                     Assert.Contains("该账号已到期，请联系客户主管！", shown);
 
                     // that staff account, with its organ at its limit of 1 user, adds another one
-                    Session.As(new BLL.Entity.user().GetModel(userId));
+                    LogInAs(new BLL.Entity.user().GetModel(userId));
                     foreach (string name in new[] { login, login + "b" })
                     {
                         Ui.Click(list, "button_Add_Click");
@@ -223,7 +231,7 @@ namespace EarlyEducationMaster.Tests
             {
                 Ui.Sta(() =>
                 {
-                    Session.As(new BLL.Entity.user().GetModel(userId));
+                    LogInAs(new BLL.Entity.user().GetModel(userId));
                     foreach (string old in new[] { "wrong", "old123" })
                     {
                         PersonalInformationEdit form = new PersonalInformationEdit();
@@ -308,7 +316,7 @@ namespace EarlyEducationMaster.Tests
             {
                 Ui.Sta(() =>
                 {
-                    Session.As(new BLL.Entity.user().GetModel(userId));
+                    LogInAs(new BLL.Entity.user().GetModel(userId));
                     IntegraList form = new IntegraList();
                     form.Show();
                     Ui.Pump(800);

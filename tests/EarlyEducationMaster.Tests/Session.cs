@@ -2,26 +2,16 @@ using Model.Bean;
 
 namespace EarlyEducationMaster.Tests
 {
-    /// <summary>Login state as the login screen leaves it (Splash and Login.cs), for the seeded accounts.</summary>
+    /// <summary>The seeded system account (admin / admin, organ code demo) logged in as the login dialog leaves it.</summary>
     internal static class Session
     {
-        /// <summary>The organ code of the seeded organ (db/seed.sql).</summary>
-        public const string OrganCode = "demo";
+        public const string OrganCode = "demo", UserName = "admin", Password = "admin";
 
-        /// <summary>Logs in the seeded system account "admin" of organ "demo".</summary>
         public static void Admin()
         {
-            // The seed stores Common.Encrypt.Encode(password); the login compares the encoded text.
-            string encoded = (string)Db.Scalar("select login_password from user where login_name='admin'");
-            As(new BLL.Entity.user().CheckUserLoginReturnModel("admin", encoded, OrganCode));
-        }
-
-        /// <summary>Sets the logged-in user and its organ and settings.</summary>
-        public static void As(Model.Entity.user user)
-        {
-            LoginInfo.loginUser = user;
-            LoginInfo.organInfo = new BLL.Entity.organ().GetModel(user.organ_id);
-            LoginInfo.deployInfo = new BLL.Entity.deploy().GetModel(user.organ_id);
+            LoginInfo.loginUser = new BLL.Entity.user().CheckUserLoginReturnModel(UserName, Common.Encrypt.Encode(Password), OrganCode);
+            LoginInfo.organInfo = new BLL.Entity.organ().GetModel(LoginInfo.loginUser.organ_id);
+            LoginInfo.deployInfo = new BLL.Entity.deploy().GetModel(LoginInfo.loginUser.organ_id);
         }
     }
 }
