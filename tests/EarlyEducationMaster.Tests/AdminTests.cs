@@ -301,6 +301,7 @@ namespace EarlyEducationMaster.Tests
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 Db.Exec("delete from article where channel_id=@p0; delete from channel where id=@p0", channelId);
             }
         }
