@@ -121,6 +121,10 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                     {
                         SaveMessage(sendDate, sendMessage);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -451,6 +455,10 @@ namespace EarlyEducationMaster.Com.Manage.Activity
 
             if (Validator.checkRequired(sendPhone.ToString()) && Validator.checkRequired(sendTime) && Validator.checkRequired(sendMessage))
             {
+                bool isSave = true;
+                // One queued message per baby, so [宝宝小名] takes each baby's nickname.
+                foreach (BabyBean obj in baby)
+                {
                 Model.Entity.message_queue mes = new Model.Entity.message_queue();
                 // "N" format gives 32 hex digits with no hyphens.
                 mes.id = Guid.NewGuid().ToString("N");
@@ -458,10 +466,12 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                 mes.obj_id = _obj.id;
                 mes.is_send = 0;
                 mes.send_time = DateTime.Parse(sendTime);
-                mes.send_phone = sendPhone.ToString();
-                mes.send_content = sendMessage;
+                mes.send_phone = obj.linkphone + "|";
+                mes.send_content = sendMessage.Replace("[宝宝小名]", obj.nickname);
                 mes.createdate = SystemTimer.GetServerDateTimer();
-                if (message_queue_bll.Add(mes))
+                isSave = message_queue_bll.Add(mes) && isSave;
+                }
+                if (isSave)
                 {
                     new MsgBox().Show(this, "短信已保存至发送队列，将会在您指定时间发送！", "Ok", "success");
                     // Restores the default template and day count and unchecks both lists after a

@@ -685,7 +685,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                 String[] itemStr = objStr.Split(';');
                 String[] arrangeTimeStr = itemStr[1].Split(',');
                 String[] arrangeRoomStr = itemStr[2].Split(',');
-                if (arrangeTimeStr[0].IndexOf(arrangeTimeItem.Value.ToString())>-1 && arrangeRoomStr[0].IndexOf(arrangeRoomItem.Value.ToString()) > -1)
+                if (arrangeTimeStr[0].Equals(arrangeTimeItem.Value.ToString()) && arrangeRoomStr[0].Equals(arrangeRoomItem.Value.ToString()))
                 {
                     isValat = true;
                 }
