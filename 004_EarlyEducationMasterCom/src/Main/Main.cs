@@ -76,14 +76,19 @@ namespace EarlyEducationMaster.Com.Main
                 AddUserMenu(item);
             }
 
-            // 日程：事务计划（本月）。活动日程、课表和帮助页打开的窗口由后续需求提供，届时在此加入
+            // 日程：活动日程、事务计划（本月），课程表（本周），帮助页
             ShortcutBean month = new ShortcutBean();
             DateTime now = TimerClass.SystemTimer.GetServerDateTimer();
             month.begin_date = DateUtilities.GetStartOfMonth(now.Month, now.Year);
             month.end_date = DateUtilities.GetEndOfMonth(now.Month, now.Year);
             TabControl tabControlCalendar = new TabControl();
             tabControlCalendar.Dock = DockStyle.Fill;
+            AddCalendar(tabControlCalendar, "活动日程", new UserControlActivity(month));
             AddCalendar(tabControlCalendar, "事务计划", new UserControlAffairPlan(month));
+            UserControlCurricula curricula = new UserControlCurricula();
+            curricula.InitCurricula(new ShortcutBean { begin_date = DateUtilities.GetStartOfCurrentWeek(), end_date = DateUtilities.GetEndOfCurrentWeek() });
+            AddCalendar(tabControlCalendar, "课程表", curricula);
+            AddCalendar(tabControlCalendar, "帮助", new NavigationFrom4(desk));
 
             desk.Controls.Add(tabControlCalendar);
             desk.Controls.Add(flowLayoutPanelUserMenu);
