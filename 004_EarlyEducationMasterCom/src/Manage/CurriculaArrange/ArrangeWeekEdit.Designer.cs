@@ -712,7 +712,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             bool vali = false;
             TimeSpan m1 = end - begin;
             int days = m1.Days;
-            DateTime time = DateTime.Parse(begin.ToString("yy-MM-dd"));
+            DateTime time = DateTime.Parse(begin.ToString("yyyy-MM-dd"));
             for (int i = 0; i <= days; i++)
             {
                 
