@@ -88,7 +88,9 @@ namespace EarlyEducationMaster.Com.Main
             UserControlCurricula curricula = new UserControlCurricula();
             curricula.InitCurricula(new ShortcutBean { begin_date = DateUtilities.GetStartOfCurrentWeek(), end_date = DateUtilities.GetEndOfCurrentWeek() });
             AddCalendar(tabControlCalendar, "课程表", curricula);
-            AddCalendar(tabControlCalendar, "帮助", new NavigationFrom4(desk));
+            // 帮助页按设计尺寸放在可滚动的面板中，下方的教室设置按钮才能点到
+            AddCalendar(tabControlCalendar, "帮助", new Panel { AutoScroll = true });
+            tabControlCalendar.TabPages[3].Controls[0].Controls.Add(new NavigationFrom4(desk));
 
             desk.Controls.Add(tabControlCalendar);
             desk.Controls.Add(flowLayoutPanelUserMenu);
