@@ -30,7 +30,7 @@ namespace EarlyEducationMaster.Tests
         {
             Ui.Sta(() =>
             {
-                Session.Login();
+                Session.Admin();
                 try { body(); }
                 finally { foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose(); }
             });
