@@ -20,7 +20,7 @@ namespace EarlyEducationMaster.Tests
     {
         public MembersTests()
         {
-            Session.Login();
+            Session.Admin();
         }
 
         #region helpers
