@@ -41,6 +41,17 @@ INSERT INTO post (id, f_id, name, taxis, remark, organ_id, types) VALUES
 
 INSERT INTO user_post (user_id, post_id) VALUES ('user-admin', 'post-super');
 
+-- ---------------------------------------------------------------- a teacher, a course and a classroom
+-- The teacher lists (activity preparation, arrangements) skip system accounts, and no first-commit screen
+-- adds courses: these rows let the activity and arrangement screens be used. The teacher cannot log in
+-- until the organisation has a licence (`effective`) row.
+INSERT INTO user (id, name, phone, email, login_name, login_password, is_lock, createdate, is_system, organ_id, headName, guide)
+VALUES ('user-teacher', '示例教师', '', '', 'teacher', '', 0, NOW(), 0, 'organ-demo', '', 0);
+INSERT INTO user_post (user_id, post_id) VALUES ('user-teacher', 'post-teacher');
+INSERT INTO curricula (id, type, name, upper_limit, lower_limit, remark, content, createdate, import_teacher, begindate, organ_id)
+VALUES ('curricula-demo', '1', '示例课程', 36, 12, '', '', NOW(), 'user-teacher', NOW(), 'organ-demo');
+INSERT INTO classroom (id, name, area, disposal, feature, organ_id) VALUES ('classroom-demo', '教室一', 30, '', '', 'organ-demo');
+
 -- ---------------------------------------------------------------- rights checked by user_assignment.CheckUserPopedom
 
 INSERT INTO popedom (id, code, name, remark) VALUES
