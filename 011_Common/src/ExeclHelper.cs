@@ -50,6 +50,8 @@ namespace Common
             {
                 dt.Rows.RemoveAt(dt.Rows.Count - 1);
             }
+            // 行为未改动状态：导入界面逐行 Delete() 已读的行，不能让它们从表中移走
+            dt.AcceptChanges();
             return dt;
         }
 
