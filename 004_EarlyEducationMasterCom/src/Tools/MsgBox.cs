@@ -50,7 +50,7 @@ namespace EarlyEducationMaster.Com.Tools
         /// <returns>点击“确定”或“是”时为 true</returns>
         public bool Show(IWin32Window owner, string text, string buttonType, string boxType)
         {
-            return ShowDialog(owner, text, buttonType, boxType);
+            return ShowThread(owner, text, buttonType, boxType);
         }
 
         /// <summary>
