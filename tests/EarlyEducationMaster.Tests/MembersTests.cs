@@ -492,7 +492,9 @@ namespace EarlyEducationMaster.Tests
         [Fact]
         public void QuickReminderQueuesRows()
         {
-            string title = "回访提醒" + Digits(4);
+            string title = "回访提醒" + Digits(4), customer = "跟" + Digits(5), customId = NewId();
+            Db.Exec("insert into custom(id,baby_id,name,linkphone,createdate,organ_id) values(@p0,'-1',@p1,'13600000000',now(),@p2)", customId, customer, LoginInfo.loginUser.organ_id);
+            string listed = null;
             List<string> shown = null;
             Ui.Sta(() => shown = Run(new WorkRecordsManager(), new Dictionary<string, Action<Form>>
             {
@@ -500,6 +502,11 @@ namespace EarlyEducationMaster.Tests
                     {
                         ComboBox time = Ui.Get<ComboBox>(f, "comboBoxTime"), cycle = Ui.Get<ComboBox>(f, "comboBoxCycle");
                         WaitFor(() => time.Items.Count > 0 && Ui.Get<ComboBox>(f, "comboBoxContent").Items.Count > 0);
+                        DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView1");
+                        Ui.Get<TextBox>(f, "txtName").Text = customer;
+                        Ui.Click(f, "buttonSearch_Click");
+                        WaitFor(() => grid.Rows.Count == 1);
+                        listed = (string)grid.Rows[0].Cells["name"].FormattedValue;
                         Ui.Get<TextBox>(f, "txtTile").Text = title;
                         Ui.Get<TextBox>(f, "txtContent").Text = "请记得回访";
                         time.SelectedIndex = time.FindStringExact("18:00");
@@ -511,6 +518,8 @@ namespace EarlyEducationMaster.Tests
                     } },
             }));
             Shown(shown, "提醒保存成功！");
+            Assert.Equal(customer, listed);
+            Db.Exec("delete from custom where id = @p0", customId);
             string remindId = (string)Db.Scalar("select id from remind where theme = @p0", title);
             Assert.Equal("1", Db.Scalar("select cycleday from remind where id = @p0", remindId).ToString());
             var queue = Db.Table("select reminduser, remindtime from remind_queue where remind_id = @p0 order by remindtime", remindId);

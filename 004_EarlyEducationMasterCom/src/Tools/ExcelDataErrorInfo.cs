@@ -71,6 +71,7 @@ namespace EarlyEducationMaster.Com.Tools
             // 
             this.ClientSize = new System.Drawing.Size(540, 420);
             this.Name = "ExcelDataErrorInfo";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Opacity = 1D;
             this.Text = "数据导入-错误信息";
             this.panelCnter.ResumeLayout(false);

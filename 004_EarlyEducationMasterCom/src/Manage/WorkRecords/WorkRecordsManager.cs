@@ -1030,6 +1030,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.name, this.genearchName, this.nickName, this.linkPhone, this.teacher_name, this.enroll_date_view, this.linkUser, this.baby_id });
             this.dataGridView1.Cursor = Cursors.Default;
+            this.bindingSourceCustom.DataSource = typeof(CustomBeam);
             this.dataGridView1.DataSource = this.bindingSourceCustom;
             style3.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style3.BackColor = SystemColors.Window;
