@@ -19,7 +19,16 @@ namespace StubServer
         public static void Start(int port)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
+            try
+            {
+                listener.Start();
+            }
+            catch (SocketException ex)
+            {
+                // Another StubServer (e.g. a test's own one on another HTTP prefix) already takes the mail.
+                Console.WriteLine("SMTP sink not started on 127.0.0.1:" + port + ": " + ex.Message);
+                return;
+            }
             Console.WriteLine("SMTP sink on 127.0.0.1:" + port);
             Thread accept = new Thread(() =>
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -16,11 +17,45 @@ using Xunit;
 namespace EarlyEducationMaster.Tests
 {
     /// <summary>
-    /// Issue 7: reminders, templates, SMS, groups, age mails and AutoSendClass. The SMS gateway and the SMTP server
-    /// are stubs/StubServer (started by .ci/run); what they record is read from their sms.log and mail.log.
+    /// Runs stubs/StubServer (SMS gateway on http://127.0.0.1:8765/sms, SMTP sink on 127.0.0.1:2525, the addresses in
+    /// App.config) for the class, recording into a folder of its own.
+    /// </summary>
+    public class StubServerFixture : IDisposable
+    {
+        public readonly string Records = Path.Combine(Path.GetTempPath(), "eem-stubs-" + Guid.NewGuid().ToString("N"));
+        private readonly Process stub;
+
+        public StubServerFixture()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs/StubServer/bin/Debug/net48/StubServer.exe") + "\" \"" + Path.Combine(root, "stubs/files") + "\"");
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.EnvironmentVariables["STUB_RECORDS"] = Records;
+            stub = Process.Start(info);
+            stub.BeginOutputReadLine();
+            for (int i = 0; i < 40 && !Listening(8765); i++) System.Threading.Thread.Sleep(250);
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return true; }
+            catch (System.Net.Sockets.SocketException) { return false; }
+        }
+
+        public void Dispose()
+        {
+            if (!stub.HasExited) stub.Kill();
+            stub.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// Issue 7: reminders, templates, SMS, groups, age mails and AutoSendClass. What the SMS gateway and SMTP stand-ins
+    /// record is read from their sms.log and mail.log.
     /// Every row a test adds carries its own tag and is removed afterwards; the login state is put back.
     /// </summary>
-    public class RemindTests : IDisposable
+    public class RemindTests : IDisposable, IClassFixture<StubServerFixture>
     {
         private readonly string tag = "t7" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly Model.Entity.user savedUser = LoginInfo.loginUser;
@@ -28,8 +63,11 @@ namespace EarlyEducationMaster.Tests
         private readonly Model.Entity.deploy savedDeploy = LoginInfo.deployInfo;
         private readonly Random random = new Random();
 
-        public RemindTests()
+        private readonly StubServerFixture stubs;
+
+        public RemindTests(StubServerFixture stubs)
         {
+            this.stubs = stubs;
             string encoded = (string)Db.Scalar("select login_password from user where login_name='admin'");
             LoginAs(new BLL.Entity.user().CheckUserLoginReturnModel("admin", encoded, "demo"));
         }
@@ -317,19 +355,18 @@ namespace EarlyEducationMaster.Tests
             return "139" + random.Next(10000000, 99999999);
         }
 
-        private static string Record(string name)
+        private string Record(string name)
         {
-            string folder = Environment.GetEnvironmentVariable("STUB_RECORDS");
-            return Path.Combine(string.IsNullOrEmpty(folder) ? Path.Combine(Path.GetTempPath(), "eem-stubs") : folder, name);
+            return Path.Combine(stubs.Records, name);
         }
 
-        private static long Mark(string name)
+        private long Mark(string name)
         {
             return File.Exists(Record(name)) ? new FileInfo(Record(name)).Length : 0;
         }
 
         /// <summary>What the stand-in recorded in the file since the mark.</summary>
-        private static string Since(string name, long mark)
+        private string Since(string name, long mark)
         {
             if (!File.Exists(Record(name))) return "";
             byte[] all = File.ReadAllBytes(Record(name));
