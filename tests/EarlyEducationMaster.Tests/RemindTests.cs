@@ -93,6 +93,7 @@ namespace EarlyEducationMaster.Tests
             LoginInfo.organInfo = savedOrgan;
             LoginInfo.deployInfo = savedDeploy;
             SystemTimer.serverDateTimer = default(DateTime);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         [Fact]
@@ -208,10 +209,8 @@ namespace EarlyEducationMaster.Tests
             string recipients = null;
             Ui.Sta(() =>
             {
+                WorkerCallsBackOnThisThread();
                 GroupsView view = new GroupsView();
-                // Mono posts to the WinForms context of the first UI thread, which an earlier test's Ui.Sta ended:
-                // without a context WorkerHelper calls back through the form itself, on this thread.
-                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                 view.Show();
                 ComboBox manager = Ui.Get<ComboBox>(view, "comboBoxManageName");
                 for (int i = 0; i < 50 && manager.Items.Count == 0; i++) Ui.Pump(100);
@@ -252,30 +251,36 @@ namespace EarlyEducationMaster.Tests
         [Fact]
         public void AgeRuleAdded_AndALowerBoundAboveTheUpperIsRefused()
         {
-            List<string> refused = null, saved = null;
+            int from = random.Next(100, 200);
+            List<string> refused = null, saved = null, shownTitles = null;
             Ui.Sta(() =>
             {
+                WorkerCallsBackOnThisThread();
                 EmailAutomaticReminders list = new EmailAutomaticReminders();
                 list.Show();
                 Ui.Pump();
                 Ui.Step(() => Ui.Call(list, "linkLabelAdd_LinkClicked", list, null), onDialog: f =>
                 {
-                    Ui.Get<NumericUpDown>(f, "numericAgeUp").Value = 30;
-                    Ui.Get<NumericUpDown>(f, "numericAgeDown").Value = 24;
-                    Ui.Get<MyTextBox>(f, "textBoxTitle").Text = tag + "两岁半";
-                    Ui.Get<MyTextBox>(f, "textBoxContent").Text = "两岁半宝宝的成长要点";
+                    Ui.Get<NumericUpDown>(f, "numericAgeUp").Value = from;
+                    Ui.Get<NumericUpDown>(f, "numericAgeDown").Value = from - 6;
+                    Ui.Get<MyTextBox>(f, "textBoxTitle").Text = tag + "月龄提醒";
+                    Ui.Get<MyTextBox>(f, "textBoxContent").Text = "这个月龄的成长要点";
                     refused = Ui.Step(() => Ui.Click(f, "buttonSubmit_Click"));
-                    Ui.Get<NumericUpDown>(f, "numericAgeDown").Value = 36;
+                    Ui.Get<NumericUpDown>(f, "numericAgeDown").Value = from + 6;
                     saved = Ui.Step(() => Ui.Click(f, "buttonSubmit_Click"));
+                    if (f.Visible) f.Close();
                 });
+                Ui.Pump(500);
+                shownTitles = Ui.Get<DataGridView>(list, "dataGridViewMessage").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column1"].Value as string).ToList();
                 list.Close();
             });
             Assert.Contains("起始月龄不能大于截止月龄！", refused.Single());
             Assert.Contains("数据保存成功！", saved.Single());
-            System.Data.DataTable rule = Db.Table("select ageUp, ageDown from automatic_age_remind where message_title = @p0", tag + "两岁半");
+            Assert.Contains(tag + "月龄提醒", shownTitles);
+            System.Data.DataTable rule = Db.Table("select ageUp, ageDown from automatic_age_remind where message_title = @p0", tag + "月龄提醒");
             Assert.Equal(1, rule.Rows.Count);
-            Assert.Equal(30, Convert.ToInt32(rule.Rows[0]["ageUp"]));
-            Assert.Equal(36, Convert.ToInt32(rule.Rows[0]["ageDown"]));
+            Assert.Equal(from, Convert.ToInt32(rule.Rows[0]["ageUp"]));
+            Assert.Equal(from + 6, Convert.ToInt32(rule.Rows[0]["ageDown"]));
         }
 
         [Fact]
@@ -319,6 +324,16 @@ namespace EarlyEducationMaster.Tests
         }
 
         #region helpers
+        /// <summary>
+        /// Mono's WinForms context posts to the first UI thread of the process, which an earlier test's Ui.Sta ended:
+        /// with no context WorkerHelper calls back through the form itself, on this thread.
+        /// </summary>
+        private static void WorkerCallsBackOnThisThread()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+        }
+
         private static void LoginAs(Model.Entity.user user)
         {
             LoginInfo.loginUser = user;

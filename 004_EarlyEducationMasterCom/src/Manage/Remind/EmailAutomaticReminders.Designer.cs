@@ -141,6 +141,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
             this.Column3,
             this.Age_up,
             this.Age_down});
+            this.bindingSourceAge.DataSource = typeof(Model.Entity.automatic_age_remind);
             this.dataGridViewMessage.DataSource = this.bindingSourceAge;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
