@@ -46,10 +46,14 @@ namespace EarlyEducationMaster.Tests
         /// modal form that opens, by its type name; message boxes are answered OK. Returns their texts.</summary>
         private static List<string> Run(Form first, Dictionary<string, Action<Form>> scripts)
         {
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             Exception error = null;
-            List<string> shown = Ui.Step(() => first.ShowDialog(), true, f =>
+            List<string> shown;
+            try
+            {
+                shown = Ui.Step(() => first.ShowDialog(), true, f =>
             {
                 Action<Form> script;
                 if (scripts.TryGetValue(f.GetType().Name, out script))
@@ -62,7 +66,9 @@ namespace EarlyEducationMaster.Tests
                             foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => !o.InvokeRequired).ToList()) open.Close();
                         }
                     }));
-            });
+                });
+            }
+            finally { WindowsFormsSynchronizationContext.AutoInstall = autoInstall; }
             if (error != null) throw new Exception("script failed", error);
             return shown;
         }
