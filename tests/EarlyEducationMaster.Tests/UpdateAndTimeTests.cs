@@ -129,13 +129,20 @@ namespace EarlyEducationMaster.Tests
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:8765/");
             listener.Start();
-            listener.BeginGetContext(r =>
+            new Thread(() =>
             {
-                HttpListenerContext ctx = listener.EndGetContext(r);
-                byte[] body = Encoding.UTF8.GetBytes(served.ToString("yyyy-MM-dd HH:mm:ss"));
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            }, null);
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = listener.GetContext();
+                        byte[] body = Encoding.UTF8.GetBytes(served.ToString("yyyy-MM-dd HH:mm:ss"));
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
             Splash.UserName = Session.UserName;
             Splash.PassWord = Session.Password;
             Splash.OrganCodeID = Session.OrganCode;
