@@ -5,7 +5,8 @@
 //   - the SMS gateway of Common.MessageSender (SmsGatewayUrl): POST /sms, see SmsGateway.cs;
 //   - the mail server of Common.MailSender (SmtpHost/SmtpPort): an SMTP sink on 127.0.0.1:2525, see SmtpSink.cs.
 //   Both record what they are sent under $STUB_RECORDS (default <temp>/eem-stubs): sms.log, mail.log.
-// Later stand-ins (SMS gateway, time service, update server) add a line to Routes: path prefix -> handler.
+//   - the update server of Login.checkUpdate / updateSoft (UpdateUrl): GET /files/version.txt and the zip it names;
+//   - the time web service of Model.ServiceTime (ServiceTimeUrl): GET /time answers this machine's current time.
 // Usage: mono StubServer.exe <files folder> [prefix, default http://127.0.0.1:8765/]
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,7 @@ namespace StubServer
         {
             { "/files/", ServeFile },
             { "/sms", SmsGateway.Handle },
+            { "/time", ctx => Reply(ctx, 200, Encoding.UTF8.GetBytes(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), "text/plain") },
         };
 
         private static void Main(string[] args)

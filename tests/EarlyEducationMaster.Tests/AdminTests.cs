@@ -35,24 +35,6 @@ namespace EarlyEducationMaster.Tests
             return Ui.Step(() => Ui.Click(form, "buttonSubmit_Click"));
         }
 
-        /// <summary>
-        /// Posts work-done callbacks (WorkerHelper) to this test's UI thread: Mono's WindowsFormsSynchronizationContext
-        /// posts to the first UI thread of the process, which an earlier test has ended.
-        /// </summary>
-        private class ThisThreadContext : System.Threading.SynchronizationContext
-        {
-            private readonly Control control = new Control();
-            public ThisThreadContext() { control.CreateControl(); }
-            public override void Post(System.Threading.SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
-            public override void Send(System.Threading.SendOrPostCallback d, object state) { control.Invoke(d, state); }
-
-            public static void Install()
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SetSynchronizationContext(new ThisThreadContext());
-            }
-        }
-
         /// <summary>Acts in a modal dialog from its own message loop once its data has loaded.</summary>
         private static void WhenReady(Form dialog, Func<bool> ready, Action act)
         {
@@ -263,7 +245,6 @@ namespace EarlyEducationMaster.Tests
             {
                 Ui.Sta(() =>
                 {
-                    ThisThreadContext.Install();
                     Session.Admin();
                     ArticleManage list = new ArticleManage();
                     list.Show();
@@ -301,7 +282,6 @@ namespace EarlyEducationMaster.Tests
             }
             finally
             {
-                WindowsFormsSynchronizationContext.AutoInstall = true;
                 Db.Exec("delete from article where channel_id=@p0; delete from channel where id=@p0", channelId);
             }
         }

@@ -31,29 +31,12 @@ namespace EarlyEducationMaster.Tests
             return string.Concat(Enumerable.Range(0, n).Select(i => random.Next(10)));
         }
 
-        /// <summary>Posts work-done callbacks (WorkerHelper, BackgroundWorker) to this test's UI thread: Mono's
-        /// WindowsFormsSynchronizationContext posts to the first UI thread of the process, which an earlier test ended.</summary>
-        private class ThisThreadContext : System.Threading.SynchronizationContext
-        {
-            private readonly Control control = new Control();
-            public ThisThreadContext() { control.CreateControl(); }
-            public override void Post(System.Threading.SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
-            public override void Send(System.Threading.SendOrPostCallback d, object state) { control.Invoke(d, state); }
-            public override System.Threading.SynchronizationContext CreateCopy() { return this; }
-        }
-
         /// <summary>Shows the first form modally (as SystemMenu does) and runs, on the UI loop, the script of each
         /// modal form that opens, by its type name; message boxes are answered OK. Returns their texts.</summary>
         private static List<string> Run(Form first, Dictionary<string, Action<Form>> scripts)
         {
-            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             Exception error = null;
-            List<string> shown;
-            try
-            {
-                shown = Ui.Step(() => first.ShowDialog(), true, f =>
+            List<string> shown = Ui.Step(() => first.ShowDialog(), true, f =>
             {
                 Action<Form> script;
                 if (scripts.TryGetValue(f.GetType().Name, out script))
@@ -66,9 +49,7 @@ namespace EarlyEducationMaster.Tests
                             foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => !o.InvokeRequired).ToList()) open.Close();
                         }
                     }));
-                });
-            }
-            finally { WindowsFormsSynchronizationContext.AutoInstall = autoInstall; }
+            });
             if (error != null) throw new Exception("script failed", error);
             return shown;
         }

@@ -93,7 +93,6 @@ namespace EarlyEducationMaster.Tests
             LoginInfo.organInfo = savedOrgan;
             LoginInfo.deployInfo = savedDeploy;
             SystemTimer.serverDateTimer = default(DateTime);
-            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         [Fact]
@@ -209,7 +208,6 @@ namespace EarlyEducationMaster.Tests
             string recipients = null;
             Ui.Sta(() =>
             {
-                WorkerCallsBackOnThisThread();
                 GroupsView view = new GroupsView();
                 view.Show();
                 ComboBox manager = Ui.Get<ComboBox>(view, "comboBoxManageName");
@@ -255,7 +253,6 @@ namespace EarlyEducationMaster.Tests
             List<string> refused = null, saved = null, shownTitles = null;
             Ui.Sta(() =>
             {
-                WorkerCallsBackOnThisThread();
                 EmailAutomaticReminders list = new EmailAutomaticReminders();
                 list.Show();
                 Ui.Pump();
@@ -324,16 +321,6 @@ namespace EarlyEducationMaster.Tests
         }
 
         #region helpers
-        /// <summary>
-        /// Mono's WinForms context posts to the first UI thread of the process, which an earlier test's Ui.Sta ended:
-        /// with no context WorkerHelper calls back through the form itself, on this thread.
-        /// </summary>
-        private static void WorkerCallsBackOnThisThread()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-        }
-
         private static void LoginAs(Model.Entity.user user)
         {
             LoginInfo.loginUser = user;

@@ -16,15 +16,34 @@ namespace EarlyEducationMaster.Tests
     /// </summary>
     internal static class Ui
     {
-        /// <summary>Runs the body on an STA thread (as the program's UI thread) and rethrows its failure.</summary>
+        /// <summary>
+        /// Runs the body on an STA thread (as the program's UI thread) and rethrows its failure. Work-done callbacks
+        /// (WorkerHelper, BackgroundWorker) are posted to this thread: Mono's WinForms context would post them to the
+        /// first UI thread of the process, which an earlier step has ended.
+        /// </summary>
         public static void Sta(Action body)
         {
             Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
+            Thread t = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+                try { body(); } catch (Exception ex) { error = ex; }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+            });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI step hung");
             if (error != null) throw new Exception("UI step failed", error);
+        }
+
+        private class ThisThreadContext : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+            public ThisThreadContext() { control.CreateControl(); }
+            public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { control.Invoke(d, state); }
+            public override SynchronizationContext CreateCopy() { return this; }
         }
 
         /// <summary>
