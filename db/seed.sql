@@ -11,15 +11,16 @@ SET NAMES utf8mb4;
 INSERT INTO organ (id, name, brand, registerName, juridicalPerson, opendate, personnel, address, web, createdate, code, userlimit)
 VALUES ('organ-demo', '示例早教中心', '示例早教', '示例早教中心', '', NOW(), 10, '', '', NOW(), 'demo', 10);
 
--- Read by organ (deploy.GetModelByOrgan); the values are those of the Model deploy constructor.
+-- Read by organ (deploy.GetModelByOrgan); the values are those of the Model deploy constructor, but with SMS,
+-- birthday and mail reminders switched on (open_message, open_birthday, open_MailReminder): no screen switches them.
 INSERT INTO deploy (id, organ_id, email, mail_password, mail_user, sign_message, defer_send_sign_time, upper_limit, lower_limit,
   open_message, renewals_recharge, birthday, remaining_validity, inAdvanceDay, sendHours, surplus_course_num,
   open_discount, open_MailReminder, emailSendDay, open_birthday)
 VALUES ('deploy-demo', 'organ-demo', '', '', '示例早教中心', '[宝宝名称]，您已签到成功！', 30, 0, 0,
-  0, '[宝宝名称],您选择的[课程名称]共计：[课时数量]节课时，已经成功充值,消费[消费金额]，赠送:[赠送课时]节课时，获得积分:[赠送积分]分',
+  1, '[宝宝名称],您选择的[课程名称]共计：[课时数量]节课时，已经成功充值,消费[消费金额]，赠送:[赠送课时]节课时，获得积分:[赠送积分]分',
   '[宝宝名称],生日快乐！', '[宝宝名称],您所在的班级[班级名]有效期至[有效期]到期', 0, 10,
   '[宝宝名称],您的[课程名称]共[课程数量]节课时，剩余[剩余课时]节课时',
-  0, 0, 1, 0);
+  0, 1, 1, 1);
 
 -- ---------------------------------------------------------------- system account
 
