@@ -70,9 +70,14 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         protected override void OnResize(EventArgs e)
         {
             // The region is in pixels, so it must be rebuilt on every size change. It trims 2
-            // pixels from the left and top and rounds the corners with radius 5.
-            int ptr = Win32.CreateRoundRectRgn(2, 2, Width - 2, Height, 5, 5); //窗体圆角
-            Win32.SetWindowRgn(Handle, ptr, true);
+            // pixels from the left and top and rounds the corners with radius 5. Before the window
+            // exists there is nothing to shape: reading Handle would create it, and under Mono the
+            // menu's TopLevel = true then shows it, so its ShowDialog fails.
+            if (IsHandleCreated)
+            {
+                int ptr = Win32.CreateRoundRectRgn(2, 2, Width - 2, Height, 5, 5); //窗体圆角
+                Win32.SetWindowRgn(Handle, ptr, true);
+            }
             base.OnResize(e);
         }
 
