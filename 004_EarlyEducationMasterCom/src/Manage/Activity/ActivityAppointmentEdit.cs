@@ -413,8 +413,8 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                 {
                     label24.Text = baby.name;
                     label19.Text = baby.nickname;
-                    // "0" shows as male; any other value shows as female.
-                    label20.Text = baby.sex.Equals("0") ? "男" : "女";
+                    // GetBeanModelList has already turned the sex code into 男 or 女.
+                    label20.Text = baby.sex;
                     label17.Text = baby.birthday.ToShortDateString();
                     label22.Text = baby.parentname;
                     label3.Text = baby.linkphone;
