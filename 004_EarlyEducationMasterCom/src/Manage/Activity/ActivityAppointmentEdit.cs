@@ -456,7 +456,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
             if (Validator.checkRequired(sendPhone.ToString()) && Validator.checkRequired(sendTime) && Validator.checkRequired(sendMessage))
             {
                 bool isSave = true;
-                // One queued message per baby, so [宝宝小名] takes each baby's nickname.
+                // One queued message per baby, so [宝宝小名], [宝宝姓名] and [家长] take that baby's own values.
                 foreach (BabyBean obj in baby)
                 {
                 Model.Entity.message_queue mes = new Model.Entity.message_queue();
@@ -467,7 +467,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                 mes.is_send = 0;
                 mes.send_time = DateTime.Parse(sendTime);
                 mes.send_phone = obj.linkphone + "|";
-                mes.send_content = sendMessage.Replace("[宝宝小名]", obj.nickname);
+                mes.send_content = sendMessage.Replace("[宝宝小名]", obj.nickname).Replace("[宝宝姓名]", obj.name).Replace("[家长]", obj.parentname);
                 mes.createdate = SystemTimer.GetServerDateTimer();
                 isSave = message_queue_bll.Add(mes) && isSave;
                 }
