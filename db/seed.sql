@@ -42,7 +42,7 @@ INSERT INTO post (id, f_id, name, taxis, remark, organ_id, types) VALUES
 
 INSERT INTO user_post (user_id, post_id) VALUES ('user-admin', 'post-super');
 
--- ---------------------------------------------------------------- a teacher, a course and a classroom
+-- ---------------------------------------------------------------- a teacher, a course, a classroom, a channel
 -- The teacher lists (activity preparation, arrangements) skip system accounts, and no first-commit screen
 -- adds courses: these rows let the activity and arrangement screens be used. The teacher cannot log in
 -- until the organisation has a licence (`effective`) row.
@@ -52,6 +52,8 @@ INSERT INTO user_post (user_id, post_id) VALUES ('user-teacher', 'post-teacher')
 INSERT INTO curricula (id, type, name, upper_limit, lower_limit, remark, content, createdate, import_teacher, begindate, organ_id)
 VALUES ('curricula-demo', '1', '示例课程', 36, 12, '', '', NOW(), 'user-teacher', NOW(), 'organ-demo');
 INSERT INTO classroom (id, name, area, disposal, feature, organ_id) VALUES ('classroom-demo', '教室一', 30, '', '', 'organ-demo');
+-- Articles need a channel to be edited, and no screen adds channels.
+INSERT INTO channel (id, f_id, name, remark, is_system, createdate) VALUES ('channel-news', '0', '新闻动态', '', 0, NOW());
 
 -- ---------------------------------------------------------------- rights checked by user_assignment.CheckUserPopedom
 

@@ -463,6 +463,7 @@ namespace EarlyEducationMaster.Com.Manage.User
             user.is_lock = Convert.ToInt32(this.radIsLock.Checked);
             //新增时是否为是否为大区数据类型
             if (this.isAdd) user.Is_system = false;
+            if (this.isAdd) user.createdate = TimerClass.SystemTimer.GetServerDateTimer();
             return user;
         }
 
