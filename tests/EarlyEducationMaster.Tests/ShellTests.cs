@@ -61,6 +61,10 @@ namespace EarlyEducationMaster.Tests
                 Ui.Step(() => Ui.Call(menuForm, "pb_menu_two_Click", new PictureBox { Tag = screen }, EventArgs.Empty),
                     onDialog: f => { opened = f; f.Close(); });
                 Assert.Equal("PersonalInformationEdit", opened.GetType().Name);
+                menu withArg = LoginInfo.list_menu_all.First(m => m.link == "EarlyEducationMaster.Com.Tools.DataExcelForm;1");
+                Ui.Step(() => Ui.Call(menuForm, "pb_menu_two_Click", new PictureBox { Tag = withArg }, EventArgs.Empty),
+                    onDialog: f => { opened = f; f.Close(); });
+                Assert.Equal("DataExcelForm", opened.GetType().Name);
 
                 Ui.Call(menuForm, "plAdd_Click", new Panel { Tag = screen }, EventArgs.Empty);
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(1) from user_menu where user_id='user-admin'")));
