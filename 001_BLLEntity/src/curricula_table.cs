@@ -456,6 +456,17 @@ namespace BLL.Entity
         }
 
         /// <summary>
+        /// 获取时间段内的课程表
+        /// </summary>
+        /// <param name="beginDate"></param>
+        /// <param name="endDate"></param>
+        /// <returns></returns>
+        public List<Model.Entity.curricula_table> GetListByDate(DateTime beginDate, DateTime endDate)
+        {
+            return DataTableToList(dal.GetListByDate(beginDate, endDate));
+        }
+
+        /// <summary>
         /// 获取详细数据根据安档
         /// </summary>
         /// <param name="arrangeId"></param>

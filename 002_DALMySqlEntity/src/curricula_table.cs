@@ -574,6 +574,26 @@ namespace DAL.MySql.Entity
         }
 
         /// <summary>
+        /// 获取时间段内的课程表（非系统用户只取所属机构排课的）
+        /// </summary>
+        public DataSet GetListByDate(DateTime beginDate, DateTime endDate)
+        {
+            DbBase db = DalAction.GetHelper();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select id,arrange_id,clazz_id,room_id,curricula_id,import_teacher,cooperate_teacher,arrangename,hour_number,arrangedate,arrangetime,age_lower,age_upper ");
+            strSql.Append(" FROM curricula_table where arrangedate between @begindate and @enddate");
+            db.AddParameters("@begindate", beginDate.Date, DbType.DateTime);
+            db.AddParameters("@enddate", endDate.Date.AddDays(1).AddSeconds(-1), DbType.DateTime);
+            if (!Model.Bean.LoginInfo.loginUser.Is_system && Model.Bean.LoginInfo.loginUser.organ_id != null && Model.Bean.LoginInfo.loginUser.organ_id.Trim().Length > 0)
+            {
+                strSql.Append(" and arrange_id in (select id from curricula_arrange where organ_id = @organ_id)");
+                db.AddParameters("@organ_id", Model.Bean.LoginInfo.loginUser.organ_id, DbType.String, 50);
+            }
+            strSql.Append(" order by arrangedate ");
+            return db.Query(strSql.ToString());
+        }
+
+        /// <summary>
         /// 批量查询数据
         /// </summary>
         public DataSet QuerySql(string sql) {

@@ -122,6 +122,11 @@ namespace IDAL.Entity
         bool DeleteByArrange(string arrangeId);
 
         /// <summary>
+        /// 获取时间段内的课程表
+        /// </summary>
+        DataSet GetListByDate(DateTime beginDate, DateTime endDate);
+
+        /// <summary>
         /// 批量查询数据
         /// </summary>
         DataSet QuerySql(string sql);

@@ -3,6 +3,8 @@ namespace EarlyEducationMaster.Com.Manage.Article
     using Common.ValidatorForm;
     using Model.Bean;
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Drawing;
     using System.Windows.Forms;
     using EarlyEducationMaster.Com.PublicFrom;
@@ -157,12 +159,13 @@ namespace EarlyEducationMaster.Com.Manage.Article
         /// </summary>
         private void LoadDataGridViewArticle()
         {
-            string strWhere = "";
-            if (Validator.checkRequired(this.myTextBoxSearchValue.Text.Trim()))
+            string title = this.myTextBoxSearchValue.Text.Trim();
+            List<Model.Entity.article> articles = this.article_bll.GetModelList("");
+            if (Validator.checkRequired(title))
             {
-                strWhere = " title like '%" + this.myTextBoxSearchValue.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "%'";
+                articles = articles.Where(x => x.title != null && x.title.Contains(title)).ToList();
             }
-            this.dataGridViewArticle.DataSource = this.article_bll.GetModelList(strWhere);
+            this.dataGridViewArticle.DataSource = articles;
             this.dataGridViewArticle_SelectionChanged(this, EventArgs.Empty);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using EarlyEducationMaster.Com.Manage.PublicFrom;
@@ -62,7 +63,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
         #region 事件
         private void buttonSearch_Click(object sender, EventArgs e)
         {
-            this.LoadData(this.textBoxSearch.Text.Replace("\\", "\\\\").Replace("'", "''"));
+            this.LoadData(this.textBoxSearch.Text);
         }
 
         protected override void buttonSubmit_Click(object sender, EventArgs e)
@@ -112,10 +113,9 @@ namespace EarlyEducationMaster.Com.Manage.Baby
         private void LoadData(string name)
         {
             this.dataGridViewList.Rows.Clear();
-            string strWhere = name.Length > 0 ? " name like '%" + name + "%'" : "";
             if (isGroup)
             {
-                foreach (Model.Entity.groups groups in groups_bll.GetModelList(strWhere))
+                foreach (Model.Entity.groups groups in groups_bll.GetModelList("").Where(x => (x.name ?? "").Contains(name)))
                 {
                     int i = this.dataGridViewList.Rows.Add(false, groups.name, groups_bll.GetBabyNumberByGroups(groups.id) + "人");
                     this.dataGridViewList.Rows[i].Tag = groups;
@@ -123,7 +123,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             }
             else
             {
-                foreach (Model.Entity.baby baby in baby_bll.GetModelList(strWhere))
+                foreach (Model.Entity.baby baby in baby_bll.GetModelList("").Where(x => (x.name ?? "").Contains(name)))
                 {
                     int i = this.dataGridViewList.Rows.Add(false, baby.name, baby.birthday.ToShortDateString());
                     this.dataGridViewList.Rows[i].Tag = baby;

@@ -45,7 +45,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             curricula_compose_bll = new BLL.Entity.curricula_compose();
             _baby = baby;
             labelBabyName.Text = baby.name;
-            babyComposes = baby_compose_bll.GetModelList(" baby_id = '" + baby.id.Replace("'", "''") + "'");
+            babyComposes = baby_compose_bll.GetModelList("").FindAll(x => x.baby_id == baby.id);
             foreach (CurriculaComposeBean compose in curricula_compose_bll.GetModelList2(""))
             {
                 int index = checkedListBoxComposes.Items.Add(new ListItem(compose, compose.curricula_name + "[" + compose.name + "," + compose.curricula_number + "课时]"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using EarlyEducationMaster.Com.Manage.PublicFrom;
 
@@ -31,11 +32,12 @@ namespace EarlyEducationMaster.Com.Manage.Baby
         /// <param name="babyId">会员ID</param>
         public void ShowObjectAddEditDialog(IWin32Window parent, string babyId)
         {
-            string id = babyId.Replace("'", "''");
             dataGridViewAccounts.DataSource = new BLL.Entity.account().GetBeanList(babyId, "");
             BLL.Entity.refund refund_bll = new BLL.Entity.refund();
-            dataGridViewRefunds.DataSource = refund_bll.DataTableToBeanList(refund_bll.GetList(" baby_id = '" + id + "' order by createdate desc"));
-            dataGridViewComposes.DataSource = new BLL.Entity.curricula_compose().GetModelList2(" id in (select compose_id from baby_compose where baby_id = '" + id + "')");
+            dataGridViewRefunds.DataSource = refund_bll.DataTableToBeanList(refund_bll.GetList("")).FindAll(x => x.baby_id == babyId);
+            BLL.Entity.curricula_compose compose_bll = new BLL.Entity.curricula_compose();
+            List<string> composeIds = compose_bll.GetCurriculaComposeList(babyId).ConvertAll(x => x.id);
+            dataGridViewComposes.DataSource = compose_bll.GetModelList2("").FindAll(x => composeIds.Contains(x.id));
             this.ShowDialog(parent);
         }
         #endregion

@@ -163,7 +163,10 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                 // 已上过的课程保留，只重新生成今天以后的课程表
                 DateTime today = SystemTimer.GetServerDateTimer().Date;
                 arrange_bll.Update(obj);
-                curriculaTable_bll.DeleteBySql(" arrange_id = '" + obj.id.Replace("'", "''") + "' and arrangedate > '" + today.ToString("yyyy-MM-dd 23:59:59") + "'");
+                foreach (Model.Entity.curricula_table table in curriculaTable_bll.GetCurriculaTableByArrange(obj.id).FindAll(x => x.arrangedate.Date > today))
+                {
+                    curriculaTable_bll.Delete(table.id);
+                }
                 from = from > today ? from : today.AddDays(1);
             }
             for (DateTime day = from; day <= obj.enddate; day = day.AddDays(1))

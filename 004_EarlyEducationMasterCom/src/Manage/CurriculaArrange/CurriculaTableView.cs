@@ -60,13 +60,8 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
         {
             DateTime begin = days == 1 ? day.Date : day.Date.AddDays(-(((int)day.DayOfWeek + 6) % 7));
             DateTime end = begin.AddDays(days - 1);
-            string where = " arrangedate between '" + begin.ToString("yyyy-MM-dd 00:00:00") + "' and '" + end.ToString("yyyy-MM-dd 23:59:59") + "'";
-            if (!LoginInfo.loginUser.Is_system && Validator.checkRequired(LoginInfo.loginUser.organ_id))
-            {
-                where += " and arrange_id in (select id from curricula_arrange where organ_id = '" + LoginInfo.loginUser.organ_id.Replace("'", "''") + "')";
-            }
             AppointmentList appointments = new AppointmentList();
-            foreach (Model.Entity.curricula_table table in curriculaTable_bll.GetModelList(where))
+            foreach (Model.Entity.curricula_table table in curriculaTable_bll.GetListByDate(begin, end))
             {
                 ExtendedAppointment appointment = new ExtendedAppointment();
                 appointment.Tag = table;

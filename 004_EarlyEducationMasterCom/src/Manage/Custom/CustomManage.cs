@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Model.Bean;
 using Common.ValidatorForm;
@@ -105,12 +106,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         /// </summary>
         private void buttonSeach_Click(object sender, EventArgs e)
         {
-            string sql = "";
-            if (Validator.checkRequired(myTextBoxSearchValue.Text.Trim()))
-            {
-                sql = " name like '%" + myTextBoxSearchValue.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "%'";
-            }
-            LoadDataGridViewData(sql);
+            LoadDataGridViewData(myTextBoxSearchValue.Text.Trim());
         }
 
         /// <summary>
@@ -135,9 +131,14 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         /// <summary>
         /// 加载表格数据
         /// </summary>
-        private void LoadDataGridViewData(string sql)
+        private void LoadDataGridViewData(string name)
         {
-            dataGridViewDatas.DataSource = custom_bll.GetListBean(sql);
+            List<CustomBeam> customs = custom_bll.GetListBean("");
+            if (Validator.checkRequired(name))
+            {
+                customs = customs.Where(x => x.name != null && x.name.Contains(name)).ToList();
+            }
+            dataGridViewDatas.DataSource = customs;
             dataGridViewDatas.ClearSelection();
         }
 

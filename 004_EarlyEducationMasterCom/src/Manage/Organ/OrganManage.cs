@@ -3,6 +3,8 @@ namespace EarlyEducationMaster.Com.Manage.Organ
     using Common.ValidatorForm;
     using Model.Bean;
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Drawing;
     using System.Windows.Forms;
     using EarlyEducationMaster.Com.PublicFrom;
@@ -177,16 +179,17 @@ namespace EarlyEducationMaster.Com.Manage.Organ
         /// </summary>
         private void LoadDataGridViewOrgan()
         {
-            string strWhere = "";
+            string name = this.myTextBoxSearchValue.Text.Trim();
+            List<Model.Entity.organ> organs = this.organ_bll.GetModelList("");
             if (!LoginInfo.loginUser.Is_system)
             {
-                strWhere += " and id = '" + (LoginInfo.loginUser.organ_id ?? "").Replace("'", "''") + "'";
+                organs = organs.Where(x => x.id == LoginInfo.loginUser.organ_id).ToList();
             }
-            if (Validator.checkRequired(this.myTextBoxSearchValue.Text.Trim()))
+            if (Validator.checkRequired(name))
             {
-                strWhere += " and name like '%" + this.myTextBoxSearchValue.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "%'";
+                organs = organs.Where(x => x.name != null && x.name.Contains(name)).ToList();
             }
-            this.dataGridViewOrgan.DataSource = this.organ_bll.GetModelList(strWhere);
+            this.dataGridViewOrgan.DataSource = organs;
             this.dataGridViewOrgan_SelectionChanged(this, EventArgs.Empty);
         }
 

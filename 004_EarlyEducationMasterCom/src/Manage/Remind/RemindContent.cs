@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
@@ -145,7 +146,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         private void LoadData()
         {
             string id = _content == null ? null : _content.id;
-            List<Model.Entity.remind_content> contents = remind_content_bll.GetModelList(" type = '" + type + "'");
+            List<Model.Entity.remind_content> contents = remind_content_bll.GetModelList("").Where(x => x.type == type).ToList();
             this.listBoxContent.DataSource = contents;
             this.listBoxContent.DisplayMember = "title";
             this.listBoxContent.ClearSelected();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using EarlyEducationMaster.Com.PublicFrom;
@@ -101,8 +102,12 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         /// </summary>
         public void LoadDataGridView()
         {
-            string theme = this.myTextBoxSearchValue.Text.Trim().Replace("\\", "\\\\").Replace("'", "''");
-            List<RemindBean> reminds = remind_bll.GetRemindBeanList(Validator.checkRequired(theme) ? " theme like '%" + theme + "%'" : "");
+            string theme = this.myTextBoxSearchValue.Text.Trim();
+            List<RemindBean> reminds = remind_bll.GetRemindBeanList("");
+            if (Validator.checkRequired(theme))
+            {
+                reminds = reminds.Where(x => x.theme != null && x.theme.Contains(theme)).ToList();
+            }
             this.dataGridViewRemind.DataSource = reminds;
         }
 

@@ -3,6 +3,8 @@ namespace EarlyEducationMaster.Com.Manage.User
     using Common.ValidatorForm;
     using Model.Bean;
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Drawing;
     using System.Windows.Forms;
     using EarlyEducationMaster.Com.PublicFrom;
@@ -165,12 +167,13 @@ namespace EarlyEducationMaster.Com.Manage.User
         /// </summary>
         private void LoadDataGridViewUser()
         {
-            string strWhere = "";
-            if (Validator.checkRequired(this.myTextBoxSearchValue.Text.Trim()))
+            string name = this.myTextBoxSearchValue.Text.Trim();
+            List<Model.Entity.user> users = this.user_bll.GetModelList("");
+            if (Validator.checkRequired(name))
             {
-                strWhere = " name like '%" + this.myTextBoxSearchValue.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "%'";
+                users = users.Where(x => x.name != null && x.name.Contains(name)).ToList();
             }
-            this.dataGridViewUser.DataSource = this.user_bll.GetModelList(strWhere);
+            this.dataGridViewUser.DataSource = users;
             this.dataGridViewUser_SelectionChanged(this, EventArgs.Empty);
         }
 
