@@ -132,11 +132,11 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
         private Button AddButton(string text, int x, EventHandler click)
         {
             Button button = new Button();
-            button.Location = new Point(x, 4);
+            button.Location = new Point(x, 3);
             button.Size = new Size(60, 23);
             button.Text = text;
             button.Click += click;
-            base.panelTop1.Controls.Add(button);
+            base.panelBottom.Controls.Add(button);
             return button;
         }
 
@@ -153,10 +153,10 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             base.labelTitle.Text = title;
             AddButton(days == 1 ? "前一天" : "上一周", 10, new EventHandler(this.buttonPrevious_Click));
             this.dateTimePickerDay.Format = DateTimePickerFormat.Short;
-            this.dateTimePickerDay.Location = new Point(75, 5);
+            this.dateTimePickerDay.Location = new Point(75, 4);
             this.dateTimePickerDay.Name = "dateTimePickerDay";
             this.dateTimePickerDay.Size = new Size(110, 21);
-            base.panelTop1.Controls.Add(this.dateTimePickerDay);
+            base.panelBottom.Controls.Add(this.dateTimePickerDay);
             AddButton(days == 1 ? "后一天" : "下一周", 190, new EventHandler(this.buttonNext_Click));
             this.dayScheduleControl.BackColor = Color.MintCream;
             this.dayScheduleControl.Dock = DockStyle.Fill;
