@@ -44,6 +44,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
         private NumericUpDown numericUpDownPeople;
         private CheckBox checkBoxVerify;
         private ListView listViewArrangeInfo;
+        private LinkLabel[] linkLabelWeeks = new LinkLabel[8];
 
         #endregion
 
@@ -114,6 +115,12 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             numericUpDownAgeUpper.Value = _obj == null ? 0 : _obj.age_upper;
             numericUpDownPeople.Value = _obj == null ? 0 : _obj.people_upper;
             checkBoxVerify.Checked = _obj != null && _obj.is_director_verify;
+            // 已生成的课程表会被开课设置当作教室冲突，所以编辑时不改开课日期和星期设置
+            dateTimePickerBegin.Enabled = dateTimePickerEnd.Enabled = _obj == null;
+            foreach (LinkLabel link in linkLabelWeeks)
+            {
+                link.Enabled = _obj == null;
+            }
             if (_obj != null)
             {
                 foreach (string str in (_obj.arrangetime ?? "").Split(';'))
@@ -152,42 +159,39 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             {
                 return;
             }
-            bool isAdd = _obj == null;
-            DateTime from = obj.begindate;
-            if (isAdd)
+            if (_obj != null)
             {
-                arrange_bll.Add(obj);
+                // 编辑时开课日期和星期设置不变，只把修改带到还没上的课程表
+                arrange_bll.Update(obj);
+                DateTime today = SystemTimer.GetServerDateTimer().Date;
+                foreach (Model.Entity.curricula_table table in curriculaTable_bll.GetCurriculaTableByArrange(obj.id))
+                {
+                    if (table.arrangedate > today)
+                    {
+                        SetTableData(table, obj);
+                        curriculaTable_bll.Update(table);
+                    }
+                }
             }
             else
             {
-                // 已上过的课程保留，只重新生成今天以后的课程表
-                DateTime today = SystemTimer.GetServerDateTimer().Date;
-                arrange_bll.Update(obj);
-                curriculaTable_bll.DeleteBySql(" arrange_id = '" + obj.id.Replace("'", "''") + "' and arrangedate > '" + today.ToString("yyyy-MM-dd 23:59:59") + "'");
-                from = from > today ? from : today.AddDays(1);
-            }
-            for (DateTime day = from; day <= obj.enddate; day = day.AddDays(1))
-            {
-                foreach (string str in ((string)arrangeDateHashtable2[(int)day.DayOfWeek + 1] ?? "").Split(';'))
+                arrange_bll.Add(obj);
+                for (DateTime day = obj.begindate; day <= obj.enddate; day = day.AddDays(1))
                 {
-                    string[] itemStr = str.Split(',');
-                    if (itemStr.Length == 3)
+                    foreach (string str in ((string)arrangeDateHashtable2[(int)day.DayOfWeek + 1] ?? "").Split(';'))
                     {
-                        Model.Entity.curricula_table table = new Model.Entity.curricula_table();
-                        table.id = Guid.NewGuid().ToString("N");
-                        table.arrange_id = obj.id;
-                        table.clazz_id = obj.clazz_id;
-                        table.curricula_id = obj.clazz_id;
-                        table.room_id = itemStr[2];
-                        table.import_teacher = obj.import_teacher;
-                        table.cooperate_teacher = obj.cooperate_teacher;
-                        table.arrangename = obj.arrangename;
-                        table.hour_number = obj.hour_number;
-                        table.arrangedate = day;
-                        table.arrangetime = itemStr[1];
-                        table.age_lower = obj.age_lower;
-                        table.age_upper = obj.age_upper;
-                        curriculaTable_bll.Add(table);
+                        string[] itemStr = str.Split(',');
+                        if (itemStr.Length == 3)
+                        {
+                            Model.Entity.curricula_table table = new Model.Entity.curricula_table();
+                            table.id = Guid.NewGuid().ToString("N");
+                            table.arrange_id = obj.id;
+                            table.room_id = itemStr[2];
+                            table.arrangedate = day;
+                            table.arrangetime = itemStr[1];
+                            SetTableData(table, obj);
+                            curriculaTable_bll.Add(table);
+                        }
                     }
                 }
             }
@@ -266,6 +270,21 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             obj.is_director_verify = checkBoxVerify.Checked;
             obj.arrangetime = arrangeTime;
             return obj;
+        }
+
+        /// <summary>
+        /// 课程表取开课的名称、课程、老师、课时和年龄
+        /// </summary>
+        private void SetTableData(Model.Entity.curricula_table table, Model.Entity.curricula_arrange obj)
+        {
+            table.clazz_id = obj.clazz_id;
+            table.curricula_id = obj.clazz_id;
+            table.import_teacher = obj.import_teacher;
+            table.cooperate_teacher = obj.cooperate_teacher;
+            table.arrangename = obj.arrangename;
+            table.hour_number = obj.hour_number;
+            table.age_lower = obj.age_lower;
+            table.age_upper = obj.age_upper;
         }
 
         private void BindArranges()
@@ -381,7 +400,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             AddLabel("开课星期：", 14, 176);
             for (int i = 0; i < 8; i++)
             {
-                LinkLabel link = AddControl(new LinkLabel(), "linkLabelWeek" + i, 85 + i * 42, 176, 40);
+                LinkLabel link = linkLabelWeeks[i] = AddControl(new LinkLabel(), "linkLabelWeek" + i, 85 + i * 42, 176, 40);
                 link.Text = weeks[i];
                 link.Tag = i;
                 link.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelWeek_LinkClicked);
