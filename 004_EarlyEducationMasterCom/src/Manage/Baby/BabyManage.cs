@@ -13,6 +13,7 @@ using Model.Entity;
 using Model.Bean;
 using TimerClass;
 using Common;
+using ValidatorForm = Common.ValidatorForm;
 
 namespace EarlyEducationMaster.Com.Manage.Baby
 {
@@ -424,7 +425,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
                 {
                     sql += " and";
                 }
-                sql += " birthday = '" + dateTimePickerSearchBrithday.Value + "'";
+                sql += " birthday = '" + dateTimePickerSearchBrithday.Value.ToString("yyyy-MM-dd") + "'";
             }
             pbLoading.Visible = true;
             worker.ActionT(() =>
