@@ -167,7 +167,7 @@ namespace BLL.Entity
             {
                 if (Model.Bean.LoginInfo.loginUser.id != null && Model.Bean.LoginInfo.loginUser.id.Trim().Length > 0)
                 {
-                    strSql += " and createuser = '" + Model.Bean.LoginInfo.loginUser.organ_id + "'";
+                    strSql += " and createuser = '" + Model.Bean.LoginInfo.loginUser.id + "'";
                 }
                 if (Model.Bean.LoginInfo.loginUser.organ_id != null && Model.Bean.LoginInfo.loginUser.organ_id.Trim().Length > 0)
                 {

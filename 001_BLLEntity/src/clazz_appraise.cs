@@ -103,6 +103,19 @@ namespace BLL.Entity
 
 		#region  ExtensionMethod
 		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(string id)
+		{
+			if (dal.Delete(id))
+			{
+				DataCache.RemoveKeysCache("clazz_appraiseListBean|clazz_appraiseDataSet");
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// 根据课程表删除评课
 		/// </summary>
 		/// <param name="tableId">课程表ID</param>

@@ -178,14 +178,14 @@ namespace DAL.MySql.Entity
             return db.Query(strSql.ToString());
         }
         /// <summary>
-        /// 删除用户的提醒数据
+        /// 删除提醒的全部接收人数据
         /// </summary>
         public bool DeleteByRemind(string user_id)
         {
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from remind_user ");
-            strSql.Append(" where user_id=@user_id");
+            strSql.Append(" where remind_id=@user_id");
             DbBase db = DalAction.GetHelper();
             db.AddParameters("@user_id", user_id, DbType.String, 50);
             int rows = db.ExecuteSql(strSql.ToString());

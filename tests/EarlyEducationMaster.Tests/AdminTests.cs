@@ -81,7 +81,7 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
-        public void OrganAddedRefusedWithUsedCodeAndGivenSms()
+        public void OrganAddedRefusedWithUsedCodeGivenSmsAndDeleted()
         {
             string code = "T" + NewId().Substring(0, 8);
             try
@@ -125,6 +125,12 @@ namespace EarlyEducationMaster.Tests
                     Assert.Equal("所有短信:200条", Ui.Get<Label>(sms, "labelTotalMessage").Text);
                     Assert.Equal("剩余短信:200条", Ui.Get<Label>(sms, "labelSurplusMessage").Text);
                     sms.Close();
+
+                    string organId = (string)Db.Scalar("select id from organ where code=@p0", code);
+                    Assert.Contains("删除后将不可恢复", Ui.Step(() => Ui.Click(list, "btnDel_Click")).Single());
+                    Assert.Null(Db.Scalar("select id from organ where id=@p0", organId));
+                    Assert.Null(Db.Scalar("select id from message where organ_id=@p0", organId));
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((Model.Entity.organ)r.DataBoundItem).code == code);
                     list.Close();
                 });
             }
@@ -136,7 +142,7 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
-        public void UserAddedWithPostAndRightsRefusedPastLimitOrUsedNameAndLicenceRefused()
+        public void UserAddedWithPostAndRightsRefusedPastLimitOrUsedNameLicenceRefusedAndDeleted()
         {
             string organId = NewId(), code = "U" + organId.Substring(0, 8), login = "u" + organId.Substring(0, 8);
             AddOrgan(organId, code, 1);
@@ -192,6 +198,16 @@ namespace EarlyEducationMaster.Tests
                         add.Close();
                     }
                     Assert.Equal("1", Db.Scalar("select count(*) from user where organ_id=@p0", organId).ToString());
+
+                    // the system account deletes the user with its post and rights
+                    Session.Admin();
+                    Ui.Click(list, "button_sele_Click");
+                    DataGridView grid = Ui.Get<DataGridView>(list, "dataGridViewUser");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Model.Entity.user)r.DataBoundItem).id == userId).Cells[0];
+                    Ui.Step(() => Ui.Click(list, "btnDel_Click"));
+                    Assert.Null(Db.Scalar("select id from user where id=@p0", userId));
+                    Assert.Null(Db.Scalar("select post_id from user_post where user_id=@p0", userId));
+                    Assert.Null(Db.Scalar("select popedom_id from user_assignment where user_id=@p0", userId));
                     list.Close();
                 });
             }

@@ -241,6 +241,29 @@ namespace EarlyEducationMaster.Tests
             });
         }
 
+        [Fact]
+        public void StaffSeesTheirOwnToDosOnly()
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            string mine = Fresh("我的"), theirs = Fresh("别人的");
+            BLL.Entity.affair_plan plans = new BLL.Entity.affair_plan();
+            // as AffairPlanAddEdit stores a staff user's to-do
+            LoginInfo.loginUser = new Model.Entity.user { id = Fresh("staff"), organ_id = "organ-demo", Is_system = false };
+            try
+            {
+                foreach (string title in new[] { mine, theirs })
+                    plans.Add(new Model.Entity.affair_plan { id = Fresh("plan"), title = title, organ_id = "organ-demo", createuser = title == mine ? LoginInfo.loginUser.id : "someone-else", begin_time = day.AddHours(9), end_time = day.AddHours(10), createdate = DateTime.Now });
+                var listed = plans.GetAffairPlanByMonth(day, day).Select(p => p.title).ToList();
+                Assert.Contains(mine, listed);
+                Assert.DoesNotContain(theirs, listed);
+            }
+            finally
+            {
+                Session.Admin();
+                Db.Exec("delete from affair_plan where title in (@p0, @p1)", mine, theirs);
+            }
+        }
+
         /// <summary>Opens the week setting of the arrangement screen for the weekday of day and adds one slot.</summary>
         private static string AddSlot(ArrangeAddEdit arrange, DateTime day, string time, string room)
         {
@@ -315,7 +338,7 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
-        public void SessionEditedAndAppraisalAdded()
+        public void SessionEditedAppraisalAddedAndDeleted()
         {
             Run(() =>
             {
@@ -347,6 +370,14 @@ namespace EarlyEducationMaster.Tests
                     });
                     Assert.Equal("宝宝们很投入", Db.Scalar("select content from clazz_appraise where arrange_id = @p0", held));
                     Assert.Equal("宝宝们很投入", appraisals.Items[0].SubItems[1].Text);
+                    // a held session has no save button: the delete takes effect at once
+                    OpenSession(view, past, held, f =>
+                    {
+                        ((CurriculaTableEdit)f).listViewAppraises.Items[0].Checked = true;
+                        Act(() => Ui.Call(f, "linkLabelAppraiseDelete_LinkClicked_1", f, Link()));
+                        f.Close();
+                    });
+                    Assert.Null(Db.Scalar("select id from clazz_appraise where arrange_id = @p0", held));
                 }
                 finally
                 {

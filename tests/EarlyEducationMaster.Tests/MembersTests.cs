@@ -83,7 +83,7 @@ namespace EarlyEducationMaster.Tests
 
         private static void DeleteBaby(string id)
         {
-            Db.Exec("delete from family where baby_id = @p0; delete from bindingcard where baby_id = @p0; delete from account where baby_id = @p0; " +
+            Db.Exec("delete from integra where baby_id = @p0; delete from family where baby_id = @p0; delete from bindingcard where baby_id = @p0; delete from account where baby_id = @p0; " +
                 "delete from baby_compose where baby_id = @p0; delete from custom_performance where custom_id = @p0; delete from baby where id = @p0", id);
         }
 
@@ -296,7 +296,7 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
-        public void CardSignInWritesHourLog()
+        public void CardSignInWritesHourLogAndPoints()
         {
             string id = AddBaby("签" + Digits(5), new DateTime(2020, 1, 1)), sn = "SN" + Digits(8);
             Db.Exec("insert into bindingcard(id,baby_id,card_sn,createdate,organ_id) values(@p0,@p1,@p2,now(),@p3)", NewId(), id, sn, LoginInfo.loginUser.organ_id);
@@ -320,6 +320,9 @@ namespace EarlyEducationMaster.Tests
             Assert.Contains("剩余签到课时:10", before);
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from hour_log where baby_arrange_id = @p0 and makeup is null", ba)));
             Assert.Equal(9, new BLL.Entity.baby_arrange().GetCurriculaNumber(ba, Db.Scalar("select arrange_id from baby_arrange where id = @p0", ba).ToString(), "")[1]);
+            // the regular sign-in rule (正常签到, seeded as 1 point); integra.Add stores it approved, in the balance
+            Assert.Equal("正常签到", Db.Table("select source from integra where baby_id = @p0", id).Rows.Cast<System.Data.DataRow>().Single()["source"]);
+            Assert.Equal(1m, new BLL.Entity.integra().GetBabyBalance(id));
             DeleteArrange(ba);
             DeleteBaby(id);
         }
@@ -345,6 +348,7 @@ namespace EarlyEducationMaster.Tests
             }));
             Shown(shown, "会员补课成功！");
             Assert.Equal("补课", Db.Scalar("select makeup from hour_log where baby_arrange_id = @p0", ba));
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from integra where baby_id = @p0", id)));
             DeleteArrange(ba);
             DeleteBaby(id);
         }
@@ -477,9 +481,9 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
-        public void QuickReminderQueuesRows()
+        public void QuickReminderQueuesRowsWithAndWithoutACycle()
         {
-            string title = "回访提醒" + Digits(4), customer = "跟" + Digits(5), customId = NewId();
+            string title = "回访提醒" + Digits(4), once = title + "单次", customer = "跟" + Digits(5), customId = NewId();
             Db.Exec("insert into custom(id,baby_id,name,linkphone,createdate,organ_id) values(@p0,'-1',@p1,'13600000000',now(),@p2)", customId, customer, LoginInfo.loginUser.organ_id);
             string listed = null;
             List<string> shown = null;
@@ -501,10 +505,16 @@ namespace EarlyEducationMaster.Tests
                         Ui.Get<DateTimePicker>(f, "dateTimePickerBegin").Value = DateTime.Today.AddDays(1);
                         Ui.Get<DateTimePicker>(f, "dateTimePickerEnd").Value = DateTime.Today.AddDays(4);
                         Ui.Call(f, "buttonAddRemind_LinkClicked", f, null);
+                        // no cycle picked: one reminder on the begin day
+                        Ui.Get<TextBox>(f, "txtTile").Text = once;
+                        Ui.Get<TextBox>(f, "txtContent").Text = "请记得回访";
+                        time.SelectedIndex = time.FindStringExact("18:00");
+                        Ui.Get<DateTimePicker>(f, "dateTimePickerBegin").Value = DateTime.Today.AddDays(1);
+                        Ui.Call(f, "buttonAddRemind_LinkClicked", f, null);
                         f.Close();
                     } },
             }));
-            Shown(shown, "提醒保存成功！");
+            Shown(shown, "提醒保存成功！", "提醒保存成功！");
             Assert.Equal(customer, listed);
             Db.Exec("delete from custom where id = @p0", customId);
             string remindId = (string)Db.Scalar("select id from remind where theme = @p0", title);
@@ -513,7 +523,12 @@ namespace EarlyEducationMaster.Tests
             Assert.Equal(new[] { DateTime.Today.AddDays(2).AddHours(18), DateTime.Today.AddDays(3).AddHours(18), DateTime.Today.AddDays(4).AddHours(18) },
                 queue.Rows.Cast<System.Data.DataRow>().Select(r => (DateTime)r["remindtime"]).ToArray());
             Assert.Equal(LoginInfo.loginUser.id, queue.Rows[0]["reminduser"]);
-            Db.Exec("delete from remind_queue where remind_id = @p0; delete from remind_user where remind_id = @p0; delete from remind_content where id = (select content_id from remind where id = @p0); delete from remind where id = @p0", remindId);
+            string onceId = (string)Db.Scalar("select id from remind where theme = @p0", once);
+            queue = Db.Table("select reminduser, remindtime from remind_queue where remind_id = @p0", onceId);
+            Assert.Equal(DateTime.Today.AddDays(1).AddHours(18), (DateTime)queue.Rows.Cast<System.Data.DataRow>().Single()["remindtime"]);
+            Assert.Equal(LoginInfo.loginUser.id, queue.Rows[0]["reminduser"]);
+            foreach (string id in new[] { remindId, onceId })
+                Db.Exec("delete from remind_queue where remind_id = @p0; delete from remind_user where remind_id = @p0; delete from remind_content where id = (select content_id from remind where id = @p0); delete from remind where id = @p0", id);
         }
     }
 }

@@ -122,6 +122,23 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
+        public void ReminderEditedTwice_KeepsOneSetOfRecipients()
+        {
+            string edited = tag + "r", other = tag + "o";
+            foreach (string id in new[] { edited, other }) Db.Exec("insert into remind (id, theme) values (@p0, @p0)", id);
+            BLL.Entity.remind_user recipients = new BLL.Entity.remind_user();
+            recipients.Add(new Model.Entity.remind_user { remind_id = other, user_id = "u1", user_type = "1" });
+            // RemindAddEdit's edit save: the reminder's recipients deleted, then one row added per chosen user
+            for (int edit = 0; edit < 2; edit++)
+            {
+                recipients.DeleteByRemind(edited);
+                foreach (string user in new[] { "u1", "u2" }) recipients.Add(new Model.Entity.remind_user { remind_id = edited, user_id = user, user_type = "1" });
+            }
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from remind_user where remind_id = @p0", edited)));
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from remind_user where remind_id = @p0", other)));
+        }
+
+        [Fact]
         public void TemplateAddedInRemindContent_FillsTheReminderContentWhenPicked()
         {
             string content = null;

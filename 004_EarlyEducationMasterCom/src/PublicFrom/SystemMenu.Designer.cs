@@ -215,6 +215,7 @@ namespace EarlyEducationMaster.Com.PublicFrom
             this.Text = "快捷菜单";
             this.Load += new System.EventHandler(this.SystemMenu_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SystemMenu_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SystemMenu_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(this.buttonClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PanelLoading)).EndInit();
             this.ResumeLayout(false);

@@ -38,6 +38,7 @@ namespace EarlyEducationMaster.Com.PublicFrom
         Common.WorkerHelper work = new Common.WorkerHelper();
 
         private string ParentCodeName = string.Empty;
+        private Point mouseDownPoint;
 
 
         #endregion
@@ -124,12 +125,28 @@ namespace EarlyEducationMaster.Com.PublicFrom
         /// <summary>
         /// A borderless window has no caption to drag. Releasing the mouse capture and sending
         /// SC_MOVE + HTCAPTION (0xF012) lets the system move the window as if its caption were
-        /// dragged.
+        /// dragged. Where user32 is absent (Mono on Linux) the press point is kept and
+        /// SystemMenu_MouseMove moves the window.
         /// </summary>
         private void SystemMenu_MouseDown(object sender, MouseEventArgs e)
         {
-            ReleaseCapture();
-            SendMessage(this.Handle, SystemMenu.WM_SYSCOMMAND, SystemMenu.SC_MOVE + SystemMenu.HTCAPTION, 0);
+            try
+            {
+                ReleaseCapture();
+                SendMessage(this.Handle, SystemMenu.WM_SYSCOMMAND, SystemMenu.SC_MOVE + SystemMenu.HTCAPTION, 0);
+            }
+            catch (TypeLoadException)
+            {
+                mouseDownPoint = e.Location;
+            }
+        }
+
+        private void SystemMenu_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Location = new Point(this.Left + e.X - mouseDownPoint.X, this.Top + e.Y - mouseDownPoint.Y);
+            }
         }
 
         private void buttonClose_MouseLeave(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace IDAL.Entity
         DataSet GetRemindUserList(string strAdd);
 
         /// <summary>
-        /// 删除用户的提醒数据
+        /// 删除提醒的全部接收人数据
         /// </summary>
         bool DeleteByRemind(string user_id);
     }

@@ -357,6 +357,11 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
                     }
                     hour_bll.Add(hour);
                 }
+                //常规签到按积分规则“正常签到”添加积分，补课不加
+                if (typeState.Equals("1"))
+                {
+                    AddBabyIntegra();
+                }
                 //发送签到短信提醒
                 SendSignMessage();
 

@@ -445,9 +445,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             this.weekNum = _weekNum;
             begin = _begin;
             end = _end;
-            System.Threading.Thread ward2 = new System.Threading.Thread(new System.Threading.ThreadStart(LoadData));
-            ward2.IsBackground = true;
-            ward2.Start();
+            this.LoadData();
             this.ShowDialog(_parent);
         }
 

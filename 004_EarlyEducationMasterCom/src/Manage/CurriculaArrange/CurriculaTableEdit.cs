@@ -199,13 +199,14 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                     Model.Entity.clazz_appraise appraise = null;
                     Model.Entity.clazz_appraise item = null;
 
-                    // Rows are removed only from the list view. The database changes only when the
-                    // dialog is saved.
+                    // Each checked review is deleted from the database at once, as ClazzAppraiseAdd
+                    // stores a new one at once, and removed from the list view.
                     foreach (ListViewItem lvItem in this.listViewAppraises.CheckedItems)
                     {
                         appraise = lvItem.Tag as Model.Entity.clazz_appraise;
                         if (null != appraise)
                         {
+                            appraise_bll.Delete(appraise.id);
                             //循环找到等于当前项的列表对象
                             foreach (ListViewItem lvitem in this.listViewAppraises.Items)
                             {
@@ -286,8 +287,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
 
                 // The list view is taken as the complete set of appraisals for this session. All
                 // stored rows were deleted just above, so every row still in the list is added
-                // back, and rows removed by "delete" stay gone. Nothing is written to the database
-                // before this point.
+                // back, and rows removed by "delete" stay gone.
                 foreach (ListViewItem lvitem in this.listViewAppraises.Items)
                 {
                     item = lvitem.Tag as Model.Entity.clazz_appraise;

@@ -8,16 +8,18 @@ namespace EarlyEducationMaster.Com.Manage.Organ
     using System.Drawing;
     using System.Windows.Forms;
     using EarlyEducationMaster.Com.PublicFrom;
+    using EarlyEducationMaster.Com.Tools;
     using EarlyEducationMaster.Config;
 
     /// <summary>
-    /// 机构管理列表：添加、编辑机构，配置机构短信
+    /// 机构管理列表：添加、编辑、删除机构，配置机构短信
     /// </summary>
     public class OrganManage : ListParentForm
     {
         private ToolStrip toolStripButton;
         private ToolStripButton toolStripButtonAdd;
         private ToolStripButton EidtToolStripMenuItem;
+        private ToolStripButton DelToolStripMenuItem;
         private ToolStripButton MessageToolStripMenuItem;
         private DataGridView dataGridViewOrgan;
         private DataGridViewTextBoxColumn codeColumn;
@@ -37,6 +39,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             this.toolStripButton = new ToolStrip();
             this.toolStripButtonAdd = new ToolStripButton();
             this.EidtToolStripMenuItem = new ToolStripButton();
+            this.DelToolStripMenuItem = new ToolStripButton();
             this.MessageToolStripMenuItem = new ToolStripButton();
             this.dataGridViewOrgan = new DataGridView();
             this.codeColumn = new DataGridViewTextBoxColumn();
@@ -51,7 +54,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             // 
             this.toolStripButton.Dock = DockStyle.Fill;
             this.toolStripButton.GripStyle = ToolStripGripStyle.Hidden;
-            this.toolStripButton.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.EidtToolStripMenuItem, this.MessageToolStripMenuItem });
+            this.toolStripButton.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.EidtToolStripMenuItem, this.DelToolStripMenuItem, this.MessageToolStripMenuItem });
             this.toolStripButton.Name = "toolStripButton";
             this.panelCenterToolStrip.Controls.Add(this.toolStripButton);
             this.toolStripButtonAdd.Name = "toolStripButtonAdd";
@@ -61,6 +64,10 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             this.EidtToolStripMenuItem.Name = "EidtToolStripMenuItem";
             this.EidtToolStripMenuItem.Text = "编辑机构";
             this.EidtToolStripMenuItem.Click += new EventHandler(this.btnEdit_Click);
+            this.DelToolStripMenuItem.Enabled = false;
+            this.DelToolStripMenuItem.Name = "DelToolStripMenuItem";
+            this.DelToolStripMenuItem.Text = "删除机构";
+            this.DelToolStripMenuItem.Click += new EventHandler(this.btnDel_Click);
             this.MessageToolStripMenuItem.Enabled = false;
             this.MessageToolStripMenuItem.Name = "MessageToolStripMenuItem";
             this.MessageToolStripMenuItem.Text = "短信配置";
@@ -132,6 +139,20 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             }
         }
 
+        /// <summary>
+        /// 删除选中的机构及其机构数据
+        /// </summary>
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            Model.Entity.organ organ = this.GetSelectOrgan();
+            if (organ != null && new MsgBox().Show(this, "是否要删除该数据，删除后将不可恢复！", "OkCancel", "question"))
+            {
+                this.organ_bll.Delete(organ.id);
+                this.organ_bll.DeleteAllByOrganId(organ.id);
+                this.LoadDataGridViewOrgan();
+            }
+        }
+
         private void btnMessage_Click(object sender, EventArgs e)
         {
             Model.Entity.organ organ = this.GetSelectOrgan();
@@ -153,6 +174,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
         {
             bool selected = this.GetSelectOrgan() != null;
             this.EidtToolStripMenuItem.Enabled = selected;
+            this.DelToolStripMenuItem.Enabled = selected;
             this.MessageToolStripMenuItem.Enabled = selected;
         }
 

@@ -371,6 +371,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.label2.Size = new System.Drawing.Size(0x41, 12);
             this.label2.TabIndex = 1;
             this.label2.Text = "问卷问题：";
+            this.tabPage3.Controls.Add(this.panelAccount);
             this.tabPage3.Controls.Add(this.panelBoby);
             this.tabPage3.Controls.Add(this.txtVisitor);
             this.tabPage3.Controls.Add(this.linkLabel4);
@@ -396,7 +397,6 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.panelBoby.BackColor = System.Drawing.Color.White;
             this.panelBoby.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelBoby.Controls.Add(this.panel3);
-            this.panelBoby.Controls.Add(this.panelAccount);
             this.panelBoby.Controls.Add(this.listBoxbaby);
             this.panelBoby.Location = new System.Drawing.Point(0x141, 140);
             this.panelBoby.Name = "panelBoby";
@@ -442,7 +442,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.panelAccount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelAccount.Controls.Add(this.listBoxVisitor);
             this.panelAccount.Controls.Add(this.panel2);
-            this.panelAccount.Location = new System.Drawing.Point(0x7f, 0x72);
+            this.panelAccount.Location = new System.Drawing.Point(0x141, 0xb4);
             this.panelAccount.Name = "panelAccount";
             this.panelAccount.Size = new System.Drawing.Size(0x83, 0x7f);
             this.panelAccount.TabIndex = 0x2b;
@@ -601,7 +601,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.linkLabelAnwerDelete.AutoSize = true;
             this.linkLabelAnwerDelete.Enabled = false;
             this.linkLabelAnwerDelete.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.linkLabelAnwerDelete.Location = new System.Drawing.Point(0x11c, 0x18a);
+            this.linkLabelAnwerDelete.Location = new System.Drawing.Point(0x141, 0x112);
             this.linkLabelAnwerDelete.Name = "linkLabelAnwerDelete";
             this.linkLabelAnwerDelete.Size = new System.Drawing.Size(0x35, 12);
             this.linkLabelAnwerDelete.TabIndex = 10;
@@ -610,7 +610,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.linkLabelAnwerDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelAnwerDelete_LinkClicked);
             this.linkLabelAnswerAdd.AutoSize = true;
             this.linkLabelAnswerAdd.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.linkLabelAnswerAdd.Location = new System.Drawing.Point(0xe1, 0x18b);
+            this.linkLabelAnswerAdd.Location = new System.Drawing.Point(0x141, 0xfe);
             this.linkLabelAnswerAdd.Name = "linkLabelAnswerAdd";
             this.linkLabelAnswerAdd.Size = new System.Drawing.Size(0x35, 12);
             this.linkLabelAnswerAdd.TabIndex = 9;
@@ -629,7 +629,6 @@ namespace EarlyEducationMaster.Com.Manage.Question
             this.txtAnswer.ActiveColor = System.Drawing.Color.FromArgb(170, 230, 248);
             this.txtAnswer.BackColor = System.Drawing.Color.White;
             this.txtAnswer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAnswer.Enabled = false;
             this.txtAnswer.Font = new System.Drawing.Font("宋体", 9f);
             this.txtAnswer.ForeColor = System.Drawing.Color.FromArgb(50, 50, 50);
             this.txtAnswer.InactiveColor = System.Drawing.Color.FromArgb(0xaf, 0xb7, 0xb8);

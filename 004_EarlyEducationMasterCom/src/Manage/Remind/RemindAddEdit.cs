@@ -437,11 +437,10 @@ namespace EarlyEducationMaster.Com.Manage.Remind
             this.SetNullData();
             if (this._remind != null)
             {
-                // SetRemindData fills the edit fields on a background thread and replaces
+                // SetRemindData fills the edit fields before the dialog shows and replaces
                 // chooseUser with the stored recipients, dropping the default login-user entry
                 // that SetNullData added.
-                Thread setRemindData = new Thread(new ThreadStart(SetRemindData));
-                setRemindData.IsBackground = true; setRemindData.Start();
+                this.SetRemindData();
                 this.isAdd = false;
             }
             this.Show(parent);

@@ -339,9 +339,7 @@ namespace EarlyEducationMaster.Com.Manage.User
                 this.txtLoginName.Enabled = false;
             }
 
-            Thread thread_LoadRole = new Thread(new ThreadStart(InitLoadData));
-            thread_LoadRole.IsBackground = true;
-            thread_LoadRole.Start();
+            this.InitLoadData();
             this.LoadCheckPopedom();
             Show(parent);
         }

@@ -8,16 +8,18 @@ namespace EarlyEducationMaster.Com.Manage.User
     using System.Drawing;
     using System.Windows.Forms;
     using EarlyEducationMaster.Com.PublicFrom;
+    using EarlyEducationMaster.Com.Tools;
     using EarlyEducationMaster.Config;
 
     /// <summary>
-    /// 用户管理列表：添加、编辑用户
+    /// 用户管理列表：添加、编辑、删除用户
     /// </summary>
     public class UserManage : ListParentForm
     {
         private ToolStrip toolStripButton;
         private ToolStripButton toolStripButtonAdd;
         private ToolStripButton EidtToolStripMenuItem;
+        private ToolStripButton DelToolStripMenuItem;
         private DataGridView dataGridViewUser;
         private DataGridViewTextBoxColumn nameColumn;
         private DataGridViewTextBoxColumn loginNameColumn;
@@ -37,6 +39,7 @@ namespace EarlyEducationMaster.Com.Manage.User
             this.toolStripButton = new ToolStrip();
             this.toolStripButtonAdd = new ToolStripButton();
             this.EidtToolStripMenuItem = new ToolStripButton();
+            this.DelToolStripMenuItem = new ToolStripButton();
             this.dataGridViewUser = new DataGridView();
             this.nameColumn = new DataGridViewTextBoxColumn();
             this.loginNameColumn = new DataGridViewTextBoxColumn();
@@ -51,7 +54,7 @@ namespace EarlyEducationMaster.Com.Manage.User
             // 
             this.toolStripButton.Dock = DockStyle.Fill;
             this.toolStripButton.GripStyle = ToolStripGripStyle.Hidden;
-            this.toolStripButton.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.EidtToolStripMenuItem });
+            this.toolStripButton.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.EidtToolStripMenuItem, this.DelToolStripMenuItem });
             this.toolStripButton.Name = "toolStripButton";
             this.panelCenterToolStrip.Controls.Add(this.toolStripButton);
             this.toolStripButtonAdd.Name = "toolStripButtonAdd";
@@ -61,6 +64,10 @@ namespace EarlyEducationMaster.Com.Manage.User
             this.EidtToolStripMenuItem.Name = "EidtToolStripMenuItem";
             this.EidtToolStripMenuItem.Text = "编辑用户";
             this.EidtToolStripMenuItem.Click += new EventHandler(this.btnEdit_Click);
+            this.DelToolStripMenuItem.Enabled = false;
+            this.DelToolStripMenuItem.Name = "DelToolStripMenuItem";
+            this.DelToolStripMenuItem.Text = "删除用户";
+            this.DelToolStripMenuItem.Click += new EventHandler(this.btnDel_Click);
             // 
             // dataGridViewUser
             // 
@@ -130,6 +137,19 @@ namespace EarlyEducationMaster.Com.Manage.User
             }
         }
 
+        /// <summary>
+        /// 删除选中的用户及其权限、岗位、菜单和日志
+        /// </summary>
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            Model.Entity.user user = this.GetSelectUser();
+            if (user != null && new MsgBox().Show(this, "是否要删除该数据，删除后将不可恢复！", "OkCancel", "question"))
+            {
+                this.user_bll.DeleteUser(new List<Model.Entity.user> { user });
+                this.LoadDataGridViewUser();
+            }
+        }
+
         private void dataGridViewUser_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
@@ -142,6 +162,7 @@ namespace EarlyEducationMaster.Com.Manage.User
         {
             bool selected = this.GetSelectUser() != null;
             this.EidtToolStripMenuItem.Enabled = selected;
+            this.DelToolStripMenuItem.Enabled = selected;
         }
 
         private void button_sele_Click(object sender, EventArgs e)

@@ -293,12 +293,12 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 remind.begindate = begintime;
                 remind.enddate = endtime;
                 remind.time = str3;
-                remind.cycleday = theme;
-                // The cycstatus flag follows the same test as theme: true only when a non-blank
-                // cycle entry was picked.
+                // The cycstatus flag and cycleday are set only when a non-blank cycle entry was
+                // picked, as RemindAddEdit sets them.
                 if (Validator.checkRequired(theme))
                 {
                     remind.cycstatus = true;
+                    remind.cycleday = theme;
                 }
                 else
                 {
