@@ -161,10 +161,6 @@ namespace EarlyEducationMaster.Com.Manage.Article
         {
             string title = this.myTextBoxSearchValue.Text.Trim();
             List<Model.Entity.article> articles = this.article_bll.GetModelList("");
-            if (!LoginInfo.loginUser.Is_system)
-            {
-                articles = articles.Where(x => x.Organ_id == LoginInfo.loginUser.organ_id).ToList();
-            }
             if (Validator.checkRequired(title))
             {
                 articles = articles.Where(x => x.title != null && x.title.Contains(title)).ToList();
