@@ -147,7 +147,6 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             Model.Entity.organ organ = this.GetSelectOrgan();
             if (organ != null && new MsgBox().Show(this, "是否要删除该数据，删除后将不可恢复！", "OkCancel", "question"))
             {
-                this.organ_bll.Delete(organ.id);
                 this.organ_bll.DeleteAllByOrganId(organ.id);
                 this.LoadDataGridViewOrgan();
             }
