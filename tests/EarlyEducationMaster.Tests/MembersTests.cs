@@ -323,6 +323,8 @@ namespace EarlyEducationMaster.Tests
             // the regular sign-in rule (正常签到, seeded as 1 point); integra.Add stores it approved, in the balance
             Assert.Equal("正常签到", Db.Table("select source from integra where baby_id = @p0", id).Rows.Cast<System.Data.DataRow>().Single()["source"]);
             Assert.Equal(1m, new BLL.Entity.integra().GetBabyBalance(id));
+            // stored under the login centre, so a staff login's balance and 积分管理 count it
+            Assert.Equal(LoginInfo.loginUser.organ_id, Db.Scalar("select organ_id from integra where baby_id = @p0", id));
             DeleteArrange(ba);
             DeleteBaby(id);
         }
@@ -485,7 +487,7 @@ namespace EarlyEducationMaster.Tests
         {
             string title = "回访提醒" + Digits(4), once = title + "单次", customer = "跟" + Digits(5), customId = NewId();
             Db.Exec("insert into custom(id,baby_id,name,linkphone,createdate,organ_id) values(@p0,'-1',@p1,'13600000000',now(),@p2)", customId, customer, LoginInfo.loginUser.organ_id);
-            string listed = null;
+            string listed = null, created = null;
             List<string> shown = null;
             Ui.Sta(() => shown = Run(new WorkRecordsManager(), new Dictionary<string, Action<Form>>
             {
@@ -498,6 +500,7 @@ namespace EarlyEducationMaster.Tests
                         Ui.Click(f, "buttonSearch_Click");
                         WaitFor(() => grid.Rows.Count == 1);
                         listed = (string)grid.Rows[0].Cells["name"].FormattedValue;
+                        created = (string)grid.Rows[0].Cells["enroll_date_view"].FormattedValue;
                         Ui.Get<TextBox>(f, "txtTile").Text = title;
                         Ui.Get<TextBox>(f, "txtContent").Text = "请记得回访";
                         time.SelectedIndex = time.FindStringExact("18:00");
@@ -516,6 +519,7 @@ namespace EarlyEducationMaster.Tests
             }));
             Shown(shown, "提醒保存成功！", "提醒保存成功！");
             Assert.Equal(customer, listed);
+            Assert.Equal(((DateTime)Db.Scalar("select createdate from custom where id = @p0", customId)).ToString("yyyy-MM-dd HH:mm:ss"), created);
             Db.Exec("delete from custom where id = @p0", customId);
             string remindId = (string)Db.Scalar("select id from remind where theme = @p0", title);
             Assert.Equal("1", Db.Scalar("select cycleday from remind where id = @p0", remindId).ToString());

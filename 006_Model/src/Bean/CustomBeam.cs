@@ -29,6 +29,14 @@ namespace Model.Bean
             set { _teacher_name = value; }
         }
 
+        /// <summary>
+        /// 创建时间（显示用）
+        /// </summary>
+        public string enroll_date_view
+        {
+            get { return createdate.ToString("yyyy-MM-dd HH:mm:ss"); }
+        }
+
         public CustomBeam() { }
     }
 }

@@ -282,6 +282,7 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
                 sourceIntegra.number = int.Parse(rule.value.ToString());
                 sourceIntegra.source = rule.name;
                 sourceIntegra.use_tag = "0";
+                sourceIntegra.Organid = LoginInfo.loginUser.organ_id;
                 sourceIntegra.createdate = TimerClass.SystemTimer.GetServerDateTimer();
                 integra_bll.Add(sourceIntegra);
             }
