@@ -18,8 +18,6 @@ namespace EarlyEducationMaster.Tests
     {
         private static string NewId() { return Guid.NewGuid().ToString("N"); }
 
-        private static T Opened<T>() where T : Form { Ui.Pump(); return Application.OpenForms.OfType<T>().Last(); }
-
         private static void Type(object form, string box, string text) { Ui.Get<TextBox>(form, box).Text = text; }
 
         /// <summary>Picks the list item with this value and double-clicks it, as the pickers are used.</summary>
@@ -94,7 +92,7 @@ namespace EarlyEducationMaster.Tests
                     for (int i = 0; i < 2; i++)
                     {
                         Ui.Click(list, "button_Add_Click");
-                        OrganAddEdit add = Opened<OrganAddEdit>();
+                        OrganAddEdit add = Ui.Opened<OrganAddEdit>();
                         Type(add, "textBoxOrganCode", code);
                         foreach (string box in new[] { "textBoxOrganName", "textBoxBrand", "textBoxRegisterName", "textBoxJuridicalPerson", "textBoxAddress" })
                             Type(add, box, "测试机构" + i);
@@ -104,14 +102,14 @@ namespace EarlyEducationMaster.Tests
                     }
                     Assert.Equal("1", Db.Scalar("select count(*) from organ where code=@p0", code).ToString());
                     DataGridView grid = Ui.Get<DataGridView>(list, "dataGridViewOrgan");
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Model.Entity.organ)r.DataBoundItem).code == code);
-                    Assert.Equal("测试机构0", row.Cells[1].FormattedValue);
+                    Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => ((Model.Entity.organ)r.DataBoundItem).code == code);
+                    Assert.Equal("测试机构0", row().Cells[1].FormattedValue);
 
                     // SMS allotment of the new organ
-                    grid.CurrentCell = row.Cells[0];
+                    grid.CurrentCell = row().Cells[0];
                     Ui.Click(list, "btnMessage_Click");
-                    MessageEdit sms = Opened<MessageEdit>();
-                    Ui.Pump(500);
+                    MessageEdit sms = Ui.Opened<MessageEdit>();
+                    Ui.Loaded(sms);
                     Ui.Get<NumericUpDown>(sms, "numericUpDownMessageNumber").Value = 0;
                     Assert.Contains("短信数量不能为零！", Ui.Step(() => Ui.Call(sms, "linkLabelAdd_LinkClicked", sms, null)).Single());
                     Ui.Get<NumericUpDown>(sms, "numericUpDownMessageNumber").Value = 200;
@@ -120,17 +118,19 @@ namespace EarlyEducationMaster.Tests
                     Assert.Equal("200", Db.Scalar("select sum(msg_number) from message where organ_id=(select id from organ where code=@p0)", code).ToString());
 
                     Ui.Click(list, "btnMessage_Click");
-                    sms = Opened<MessageEdit>();
-                    Ui.Pump(800);
+                    sms = Ui.Opened<MessageEdit>();
+                    Ui.Loaded(sms);
                     Assert.Equal("所有短信:200条", Ui.Get<Label>(sms, "labelTotalMessage").Text);
                     Assert.Equal("剩余短信:200条", Ui.Get<Label>(sms, "labelSurplusMessage").Text);
                     sms.Close();
 
                     string organId = (string)Db.Scalar("select id from organ where code=@p0", code);
+                    Ui.WaitFor(() => row() != null);
+                    grid.CurrentCell = row().Cells[0];
                     Assert.Contains("删除后将不可恢复", Ui.Step(() => Ui.Click(list, "btnDel_Click")).Single());
                     Assert.Null(Db.Scalar("select id from organ where id=@p0", organId));
                     Assert.Null(Db.Scalar("select id from message where organ_id=@p0", organId));
-                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((Model.Entity.organ)r.DataBoundItem).code == code);
+                    Assert.Null(row());
                     list.Close();
                 });
             }
@@ -154,8 +154,7 @@ namespace EarlyEducationMaster.Tests
                     UserManage list = new UserManage();
                     list.Show();
                     Ui.Click(list, "button_Add_Click");
-                    UserAddEdit add = Opened<UserAddEdit>();
-                    Ui.Pump(1500);
+                    UserAddEdit add = Ui.Opened<UserAddEdit>();
                     Pick(add, "listBoxOrgans", "listBoxOrgans_MouseDoubleClick", organId);
                     Type(add, "txtName", "测试员工");
                     Type(add, "txtLoginName", login);
@@ -186,8 +185,7 @@ namespace EarlyEducationMaster.Tests
                     foreach (string name in new[] { login, login + "b" })
                     {
                         Ui.Click(list, "button_Add_Click");
-                        add = Opened<UserAddEdit>();
-                        Ui.Pump(1500);
+                        add = Ui.Opened<UserAddEdit>();
                         Type(add, "txtName", "第二员工");
                         Type(add, "txtLoginName", name);
                         Type(add, "textBoxPassword", "pw123");
@@ -316,14 +314,14 @@ namespace EarlyEducationMaster.Tests
                     LogInAs(new BLL.Entity.user().GetModel(userId));
                     IntegraList form = new IntegraList();
                     form.Show();
-                    Ui.Pump(800);
+                    Ui.Loaded(form);
                     Assert.False(Ui.Get<LinkLabel>(form, "linkLabelAuditing").Visible);
                     form.Close();
 
                     Db.Exec("insert into user_assignment (id, user_id, popedom_id) values (@p0, @p0, 'popedom-integra')", userId);
                     form = new IntegraList();
                     form.Show();
-                    Ui.Pump(800);
+                    Ui.Loaded(form);
                     Assert.True(Ui.Get<LinkLabel>(form, "linkLabelAuditing").Visible);
                     ListView points = Ui.Get<ListView>(form, "listViewBindingCards");
                     Func<string, ListViewItem> item = id => points.Items.Cast<ListViewItem>().SingleOrDefault(i => ((Model.Entity.integra)i.Tag).id == id);
@@ -364,14 +362,14 @@ namespace EarlyEducationMaster.Tests
                     Session.Admin();
                     QuestionManage list = new QuestionManage();
                     list.Show();
-                    Ui.Pump(800);
+                    Ui.Loaded(list);
                     Ui.Click(list, "button_Add_Click");
-                    QuestionAddEdit add = Opened<QuestionAddEdit>();
+                    QuestionAddEdit add = Ui.Opened<QuestionAddEdit>();
                     Pick(add, "listBoxTypeClass", "listBoxTypeClass_MouseDoubleClick", "2");
                     Type(add, "txtName", name);
                     Type(add, "txtRemark", "测试描述");
                     Assert.Contains("问卷信息保存成功！", Submit(add).Single());
-                    Ui.Pump(800);
+                    Ui.Loaded(list);
 
                     // the search shows the new question alone
                     DataGridView grid = Ui.Get<DataGridView>(list, "dataGridViewQuestion");
@@ -382,9 +380,8 @@ namespace EarlyEducationMaster.Tests
                     // answers: an answer added then removed leaves no member picked, so the next add asks for one
                     Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                     Ui.Click(list, "btnEdit_Click");
-                    QuestionAddEdit edit = Opened<QuestionAddEdit>();
+                    QuestionAddEdit edit = Ui.Opened<QuestionAddEdit>();
                     Ui.Get<TabControl>(edit, "tabControlEx1").SelectedIndex = (int)UserEditTab.UserAnswerTable;
-                    Ui.Pump();
                     for (int i = 0; i < 2; i++)
                     {
                         Pick(edit, "listBoxbaby", "listBoxbaby_MouseDoubleClick", babyId);
@@ -401,7 +398,7 @@ namespace EarlyEducationMaster.Tests
                     Assert.Contains("问卷信息保存成功！", Submit(edit).Single());
                     string questionId = (string)Db.Scalar("select id from question where name=@p0", name);
                     Assert.Equal("满意1", Db.Scalar("select title from answer where question_id=@p0 and baby_id=@p1", questionId, babyId));
-                    Ui.Pump(800);
+                    Ui.Loaded(list);
 
                     Ui.Click(list, "button_sele_Click");
                     Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));

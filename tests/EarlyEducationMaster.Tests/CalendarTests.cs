@@ -272,7 +272,7 @@ namespace EarlyEducationMaster.Tests
             Ui.Step(() => Ui.Call(arrange, "linkLabelWeek_LinkClicked", week, Link()), onDialog: f =>
             {
                 ComboBox times = Ui.Get<ComboBox>(f, "comboBoxArrangeTime"), rooms = Ui.Get<ComboBox>(f, "comboBoxArrangeRoom");
-                for (int i = 0; i < 100 && rooms.Items.Count < 2; i++) Ui.Pump(50);
+                Ui.WaitFor(() => rooms.Items.Count >= 2);
                 times.SelectedIndex = times.Items.Cast<Common.ComboBoxItem.ListItem>().ToList().FindIndex(x => x.Value.ToString() == time);
                 rooms.SelectedIndex = rooms.Items.Cast<Common.ComboBoxItem.ListItem>().ToList().FindIndex(x => x.Value.ToString() == room);
                 shown = Act(() => Ui.Call(f, "linkLabelAddType_LinkClicked_1", f, Link()));
@@ -396,7 +396,7 @@ namespace EarlyEducationMaster.Tests
                 string code = new Random().Next(100, 999).ToString();
                 CurriculaTime form = new CurriculaTime();
                 form.Show();
-                Ui.Pump();
+                Ui.WaitFor(() => Ui.Get<ListView>(form, "listViewIntegraRules").Items.Count > 0);
                 try
                 {
                     Ui.Get<TextBox>(form, "textBoxTypeCode").Text = code;

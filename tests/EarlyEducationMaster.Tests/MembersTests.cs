@@ -54,14 +54,6 @@ namespace EarlyEducationMaster.Tests
             return shown;
         }
 
-        /// <summary>Pumps the UI loop until the condition holds (worker callbacks, background saves).</summary>
-        private static void WaitFor(Func<bool> done, int ms = 15000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end) Ui.Pump(50);
-            Assert.True(done(), "timed out");
-        }
-
         /// <summary>Each message shown contains the expected text, in order.</summary>
         private static void Shown(List<string> shown, params string[] expected)
         {
@@ -115,11 +107,11 @@ namespace EarlyEducationMaster.Tests
         /// <summary>BabyManage: searches the name, then ticks the member's row (as a click on it does).</summary>
         private static void SearchAndTick(Form f, string name)
         {
-            WaitFor(() => Listed(f) != null);
+            Ui.WaitFor(() => Listed(f) != null);
             Ui.Get<BindingSource>(f, "bindingSourceDatas").DataSource = null;
             Ui.Get<TextBox>(f, "myTextBoxSearchValue").Text = name;
             Ui.Click(f, "buttonSeach_Click");
-            WaitFor(() => Listed(f) != null);
+            Ui.WaitFor(() => Listed(f) != null);
             Ui.Get<DataGridView>(f, "dataGridViewDatas").Rows[0].Cells[1].Value = true;
         }
 
@@ -128,7 +120,7 @@ namespace EarlyEducationMaster.Tests
         {
             Ui.Get<TextBox>(f, "textBoxSn").Text = sn;
             Ui.Click(f, "buttonSubmit_Click");
-            WaitFor(() => Ui.Get<Model.Entity.baby>(f, "signBaby") != null && !Ui.Get<PictureBox>(f, "pbLoading").Visible);
+            Ui.WaitFor(() => Ui.Get<Model.Entity.baby>(f, "signBaby") != null && !Ui.Get<PictureBox>(f, "pbLoading").Visible);
         }
 
         /// <summary>An .xls laid out as the downloaded template (stubs/files/DataMould.rar) with the given data rows.</summary>
@@ -157,7 +149,7 @@ namespace EarlyEducationMaster.Tests
             List<string> shown = null;
             Ui.Sta(() => shown = Run(new BabyManage(), new Dictionary<string, Action<Form>>
             {
-                { "BabyManage", f => { WaitFor(() => Listed(f) != null); Ui.Click(f, "button_Add_Click"); f.Close(); } },
+                { "BabyManage", f => { Ui.WaitFor(() => Listed(f) != null); Ui.Click(f, "button_Add_Click"); Ui.Loaded(f); f.Close(); } },
                 { "BabyAddEdit", f =>
                     {
                         Ui.Click(f, "buttonSubmit_Click");
@@ -196,7 +188,7 @@ namespace EarlyEducationMaster.Tests
                         picker.Value = birthday.AddHours(15.5);
                         Ui.Get<BindingSource>(f, "bindingSourceDatas").DataSource = null;
                         Ui.Click(f, "buttonSeach_Click");
-                        WaitFor(() => Listed(f) != null);
+                        Ui.WaitFor(() => Listed(f) != null);
                         byBirthday = Listed(f);
                         f.Close();
                     } },
@@ -215,7 +207,7 @@ namespace EarlyEducationMaster.Tests
             List<string> shown = null;
             Ui.Sta(() => shown = Run(new BabyManage(), new Dictionary<string, Action<Form>>
             {
-                { "BabyManage", f => { SearchAndTick(f, name); Ui.Click(f, "buttonBatchDelete_Click"); f.Close(); } },
+                { "BabyManage", f => { SearchAndTick(f, name); Ui.Click(f, "buttonBatchDelete_Click"); Ui.Loaded(f); f.Close(); } },
             }));
             Shown(shown, "删除该会员");
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from baby where id = @p0", id)));
@@ -259,7 +251,7 @@ namespace EarlyEducationMaster.Tests
                     {
                         Ui.Get<TextBox>(f, "myTextBoxPath").Text = path;
                         Ui.Click(f, "btnSave_Click");
-                        WaitFor(() => Ui.Get<Button>(f, "buttonCancel").Enabled);
+                        Ui.WaitFor(() => Ui.Get<Button>(f, "buttonCancel").Enabled);
                         f.Close();
                     } },
                 { "ExcelDataErrorInfo", f => { errors = Ui.Get<ListBox>(f, "listBoxErrors").Items.Cast<string>().ToList(); f.Close(); } },
@@ -309,11 +301,11 @@ namespace EarlyEducationMaster.Tests
                 { "BabySign", f =>
                     {
                         CheckedListBox list = Ui.Get<CheckedListBox>(f, "checkedListBoxSignCurriculas");
-                        WaitFor(() => list.Items.Count == 1);
+                        Ui.Loaded(f);
                         before = (string)Ui.Get<System.Collections.Hashtable>(f, "curriculaNumberHashtable")[((Common.ComboBoxItem.ListItem)list.Items[0]).Value + "text"];
                         list.SetItemChecked(0, true);
                         Ui.Click(f, "buttonSubmit_Click");
-                        WaitFor(() => !f.Visible);
+                        Ui.WaitFor(() => !f.Visible);
                     } },
             }));
             Shown(shown, "会员签到成功！");
@@ -342,10 +334,10 @@ namespace EarlyEducationMaster.Tests
                 { "BabySign", f =>
                     {
                         CheckedListBox list = Ui.Get<CheckedListBox>(f, "checkedListBoxSignCurriculas");
-                        WaitFor(() => list.Items.Count == 1);
+                        Ui.Loaded(f);
                         list.SetItemChecked(0, true);
                         Ui.Click(f, "buttonSubmit_Click");
-                        WaitFor(() => !f.Visible);
+                        Ui.WaitFor(() => !f.Visible);
                     } },
             }));
             Shown(shown, "会员补课成功！");
@@ -494,11 +486,13 @@ namespace EarlyEducationMaster.Tests
                 { "WorkRecordsManager", f =>
                     {
                         ComboBox time = Ui.Get<ComboBox>(f, "comboBoxTime"), cycle = Ui.Get<ComboBox>(f, "comboBoxCycle");
-                        WaitFor(() => time.Items.Count > 0 && Ui.Get<ComboBox>(f, "comboBoxContent").Items.Count > 0);
+                        Ui.WaitFor(() => time.Items.Count > 0 && Ui.Get<ComboBox>(f, "comboBoxContent").Items.Count > 0 && Ui.Get<ComboBox>(f, "comboLinkuser").Items.Count > 0);
+                        Ui.Loaded(f);
                         DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView1");
+                        Ui.Get<BindingSource>(f, "bindingSourceCustom").DataSource = null;
                         Ui.Get<TextBox>(f, "txtName").Text = customer;
                         Ui.Click(f, "buttonSearch_Click");
-                        WaitFor(() => grid.Rows.Count == 1);
+                        Ui.WaitFor(() => grid.Rows.Count == 1);
                         listed = (string)grid.Rows[0].Cells["name"].FormattedValue;
                         created = (string)grid.Rows[0].Cells["enroll_date_view"].FormattedValue;
                         Ui.Get<TextBox>(f, "txtTile").Text = title;

@@ -174,13 +174,13 @@ namespace EarlyEducationMaster.Tests
             {
                 SmsPlatform sms = new SmsPlatform();
                 sms.Show();
-                Ui.Pump();
+                TemplatesLoaded(sms);
                 Ui.Get<MyTextBox>(sms, "txtPhone").Text = "张三<" + named + ">;" + bare + ";";
                 Ui.Get<MyTextBox>(sms, "htmlEditorSmsContent").Text = tag + "明天上课";
                 shown = Ui.Step(() => Ui.Click(sms, "buttonSendMail_Click"));
                 SmsRecord record = new SmsRecord();
                 record.Show();
-                Ui.Pump(1500);
+                Ui.Loaded(record);
                 balance = Ui.Get<Label>(record, "label2").Text;
                 logs = Ui.Get<BindingList<MessageLogBean>>(record, "ListMessageLog");
                 record.Close();
@@ -204,7 +204,7 @@ namespace EarlyEducationMaster.Tests
             {
                 SmsPlatform sms = new SmsPlatform();
                 sms.Show();
-                Ui.Pump();
+                TemplatesLoaded(sms);
                 Ui.Get<MyTextBox>(sms, "txtPhone").Text = phone;
                 Ui.Get<MyTextBox>(sms, "htmlEditorSmsContent").Text = tag + "通知";
                 shown = Ui.Step(() => Ui.Click(sms, "buttonSendMail_Click"));
@@ -228,7 +228,7 @@ namespace EarlyEducationMaster.Tests
                 GroupsView view = new GroupsView();
                 view.Show();
                 ComboBox manager = Ui.Get<ComboBox>(view, "comboBoxManageName");
-                for (int i = 0; i < 50 && manager.Items.Count == 0; i++) Ui.Pump(100);
+                Ui.WaitFor(() => manager.Items.Count > 0);
                 Ui.Get<MyTextBox>(view, "textBoxGroupName").Text = tag + "周六班";
                 manager.SelectedItem = manager.Items.Cast<ListItem>().First(i => LoginInfo.loginUser.id.Equals(i.Value));
                 Ui.Step(() => Ui.Call(view, "linkLabelAddGroup_LinkClicked", view, null));
@@ -243,8 +243,7 @@ namespace EarlyEducationMaster.Tests
                 });
                 selectGroup();
                 Ui.Call(view, "linkLabelMessageRemind_LinkClicked", view, null);
-                SmsPlatform sms = Application.OpenForms.OfType<SmsPlatform>().Single();
-                Ui.Pump();
+                SmsPlatform sms = TemplatesLoaded(Ui.Opened<SmsPlatform>());
                 recipients = Ui.Get<MyTextBox>(sms, "txtPhone").Text;
                 Ui.Get<MyTextBox>(sms, "htmlEditorSmsContent").Text = tag + "周六上课";
                 smsShown = Ui.Step(() => Ui.Click(sms, "buttonSendMail_Click"));
@@ -272,7 +271,7 @@ namespace EarlyEducationMaster.Tests
             {
                 EmailAutomaticReminders list = new EmailAutomaticReminders();
                 list.Show();
-                Ui.Pump();
+                Ui.Loaded(list);
                 Ui.Step(() => Ui.Call(list, "linkLabelAdd_LinkClicked", list, null), onDialog: f =>
                 {
                     Ui.Get<NumericUpDown>(f, "numericAgeUp").Value = from;
@@ -284,7 +283,7 @@ namespace EarlyEducationMaster.Tests
                     saved = Ui.Step(() => Ui.Click(f, "buttonSubmit_Click"));
                     if (f.Visible) f.Close();
                 });
-                Ui.Pump(500);
+                Ui.Loaded(list);
                 shownTitles = Ui.Get<DataGridView>(list, "dataGridViewMessage").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column1"].Value as string).ToList();
                 list.Close();
             });
@@ -338,6 +337,13 @@ namespace EarlyEducationMaster.Tests
         }
 
         #region helpers
+        /// <summary>SmsPlatform once its loader has read the SMS templates.</summary>
+        private static SmsPlatform TemplatesLoaded(SmsPlatform sms)
+        {
+            Ui.WaitFor(() => Ui.Get<object>(sms, "remindContents") != null);
+            return sms;
+        }
+
         private static void LoginAs(Model.Entity.user user)
         {
             LoginInfo.loginUser = user;

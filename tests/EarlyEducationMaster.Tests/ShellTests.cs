@@ -53,7 +53,7 @@ namespace EarlyEducationMaster.Tests
                 main.Show();
                 var menuForm = new SystemMenu(main);
                 menuForm.Show();
-                Ui.Pump(1500);
+                Ui.WaitFor(() => !Ui.Get<Control>(menuForm, "PanelLoading").Visible);
                 Assert.Contains(LoginInfo.list_menu_all, m => m.f_id == "0");
 
                 menu screen = LoginInfo.list_menu_all.First(m => m.link == "EarlyEducationMaster.Com.Manage.User.PersonalInformationEdit");

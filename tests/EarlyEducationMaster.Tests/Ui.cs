@@ -27,8 +27,9 @@ namespace EarlyEducationMaster.Tests
             Thread t = new Thread(() =>
             {
                 WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
-                try { body(); } catch (Exception ex) { error = ex; }
+                posted = 0;
+                callbackFailed = false;
+                try { SynchronizationContext.SetSynchronizationContext(new ThisThreadContext()); body(); } catch (Exception ex) { error = ex; }
                 finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
             });
             t.SetApartmentState(ApartmentState.STA);
@@ -37,11 +38,24 @@ namespace EarlyEducationMaster.Tests
             if (error != null) throw new Exception("UI step failed", error);
         }
 
+        /// <summary>Work-done callbacks posted and not yet run; whether one of them failed (Mono drops the exception).</summary>
+        private static int posted;
+        private static bool callbackFailed;
+
         private class ThisThreadContext : SynchronizationContext
         {
             private readonly Control control = new Control();
             public ThisThreadContext() { control.CreateControl(); }
-            public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Interlocked.Increment(ref posted);
+                control.BeginInvoke(new Action(() =>
+                {
+                    try { d(state); }
+                    catch (Exception) { callbackFailed = true; }
+                    finally { Interlocked.Decrement(ref posted); }
+                }));
+            }
             public override void Send(SendOrPostCallback d, object state) { control.Invoke(d, state); }
             public override SynchronizationContext CreateCopy() { return this; }
         }
@@ -115,6 +129,39 @@ namespace EarlyEducationMaster.Tests
         public static void Click(object form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>Pumps the UI loop until the condition holds (a form shown, a list filled, a loader done), failing after the deadline.</summary>
+        public static void WaitFor(Func<bool> done, int ms = 15000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end) Pump(50);
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>The last shown form of this type, once one is shown.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            WaitFor(() => Application.OpenForms.OfType<T>().Any(f => f.Visible));
+            return Application.OpenForms.OfType<T>().Last(f => f.Visible);
+        }
+
+        /// <summary>
+        /// Waits until the form's loaders are done: its loading picture (pbLoading) hidden again, or a loader's work-done
+        /// callback failed, which leaves it shown. The UI loop runs only for those callbacks, so the form is not repainted
+        /// while a loader fills its controls from a pool thread.
+        /// </summary>
+        public static void Loaded(Control form)
+        {
+            Func<bool> done = () => callbackFailed || form.Controls.Find("pbLoading", true).All(p => !p.Visible);
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done() && DateTime.Now < end)
+            {
+                if (posted > 0) Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done(), "timed out");
+            callbackFailed = false;
         }
 
         /// <summary>Lets queued UI work (WorkerHelper callbacks, Invoke) run for a while.</summary>
