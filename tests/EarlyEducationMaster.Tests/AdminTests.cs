@@ -16,7 +16,8 @@ namespace EarlyEducationMaster.Tests
     /// <summary>Organisations, users, articles, points and questions (issue 8), through their screens.</summary>
     public class AdminTests
     {
-        private static string NewId() { return Guid.NewGuid().ToString("N"); }
+        /// <summary>A fresh id starting with a letter: the organ list's given SQL (id&lt;&gt;1) compares ids as numbers, leaving out one such as 1f….</summary>
+        private static string NewId() { return "t" + Guid.NewGuid().ToString("N"); }
 
         private static void Type(object form, string box, string text) { Ui.Get<TextBox>(form, box).Text = text; }
 
