@@ -134,8 +134,14 @@ namespace EarlyEducationMaster.Tests
         /// <summary>Pumps the UI loop until the condition holds (a form shown, a list filled, a loader done), failing after the deadline.</summary>
         public static void WaitFor(Func<bool> done, int ms = 15000)
         {
+            WaitFor(done, ms, () => Pump(50));
+        }
+
+        /// <summary>Runs the step until the condition holds, failing after the deadline.</summary>
+        private static void WaitFor(Func<bool> done, int ms, Action step)
+        {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end) Pump(50);
+            while (!done() && DateTime.Now < end) step();
             Assert.True(done(), "timed out");
         }
 
@@ -153,14 +159,11 @@ namespace EarlyEducationMaster.Tests
         /// </summary>
         public static void Loaded(Control form)
         {
-            Func<bool> done = () => callbackFailed || form.Controls.Find("pbLoading", true).All(p => !p.Visible);
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done() && DateTime.Now < end)
+            WaitFor(() => callbackFailed || form.Controls.Find("pbLoading", true).All(p => !p.Visible), 15000, () =>
             {
                 if (posted > 0) Application.DoEvents();
                 Thread.Sleep(10);
-            }
-            Assert.True(done(), "timed out");
+            });
             callbackFailed = false;
         }
 
