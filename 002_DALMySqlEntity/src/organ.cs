@@ -243,7 +243,7 @@ namespace DAL.MySql.Entity
             DbBase dal = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select id,name,brand,registerName,juridicalPerson,opendate,personnel,address,web,createdate,code,userlimit ");
-			strSql.Append(" FROM organ where id<>1 ");
+			strSql.Append(" FROM organ where id<>'1' ");
 			if(strWhere.Trim()!="")
 			{
 				strSql.Append(strWhere);

@@ -10,7 +10,7 @@ namespace Common
     public delegate void WorkerHelperEventHandler();
 
     /// <summary>
-    /// 在后台线程执行工作，完成后在控件的界面线程执行回调；可同时有多个工作
+    /// 把工作与回调投递到控件的界面线程依次执行（Windows Forms 的控件只能在其界面线程访问）；可同时有多个工作
     /// </summary>
     public class WorkerHelper
     {
@@ -18,7 +18,7 @@ namespace Common
         private bool isSync;
 
         /// <summary>
-        /// 初始化：control 为回调所在界面线程的控件，isSync 为 true 时在当前线程直接执行
+        /// 初始化：control 为回调所在界面线程的控件，isSync 为 true 时在当前线程立即执行
         /// </summary>
         public void Init(Control control, bool isSync)
         {
@@ -27,7 +27,7 @@ namespace Common
         }
 
         /// <summary>
-        /// 执行 work，完成后在界面线程执行 callback（可为 null）；work 的异常在界面线程抛出
+        /// 投递到界面线程：先执行 work，再执行 callback（可为 null）；work 的异常在界面线程抛出
         /// </summary>
         public void ActionT(WorkerHelperEventHandler work, Delegate callback)
         {
@@ -39,33 +39,20 @@ namespace Common
                 return;
             }
             SynchronizationContext context = SynchronizationContext.Current;
-            ThreadPool.QueueUserWorkItem(delegate
+            SendOrPostCallback run = delegate
             {
-                Exception error = null;
-                try
-                {
-                    work();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                SendOrPostCallback done = delegate
-                {
-                    if (control != null && control.IsDisposed)
-                        return;
-                    if (error != null)
-                        throw new Exception(error.Message, error);
-                    if (callback != null)
-                        callback.DynamicInvoke();
-                };
-                if (context != null)
-                    context.Post(done, null);
-                else if (control != null && control.IsHandleCreated)
-                    control.BeginInvoke(done, new object[] { null });
-                else
-                    done(null);
-            });
+                if (control != null && control.IsDisposed)
+                    return;
+                work();
+                if (callback != null)
+                    callback.DynamicInvoke();
+            };
+            if (context != null)
+                context.Post(run, null);
+            else if (control != null && control.IsHandleCreated)
+                control.BeginInvoke(run, new object[] { null });
+            else
+                run(null);
         }
     }
 }

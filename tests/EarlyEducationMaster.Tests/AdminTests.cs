@@ -82,7 +82,8 @@ namespace EarlyEducationMaster.Tests
         [Fact]
         public void OrganAddedRefusedWithUsedCodeGivenSmsAndDeleted()
         {
-            string code = "T" + NewId().Substring(0, 8);
+            string code = "T" + NewId().Substring(0, 8), oneId = "1" + NewId();
+            AddOrgan(oneId, code + "1", 1);
             try
             {
                 Ui.Sta(() =>
@@ -105,6 +106,8 @@ namespace EarlyEducationMaster.Tests
                     DataGridView grid = Ui.Get<DataGridView>(list, "dataGridViewOrgan");
                     Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => ((Model.Entity.organ)r.DataBoundItem).code == code);
                     Assert.Equal("测试机构0", row().Cells[1].FormattedValue);
+                    // an id such as "1t…" is a string, not the number 1
+                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((Model.Entity.organ)r.DataBoundItem).id == oneId);
 
                     // SMS allotment of the new organ
                     grid.CurrentCell = row().Cells[0];
@@ -137,6 +140,7 @@ namespace EarlyEducationMaster.Tests
             }
             finally
             {
+                DeleteOrgan(oneId);
                 object id = Db.Scalar("select id from organ where code=@p0", code);
                 if (id != null) DeleteOrgan(id.ToString());
             }

@@ -17,8 +17,8 @@ namespace EarlyEducationMaster.Tests
     internal static class Ui
     {
         /// <summary>
-        /// Runs the body on an STA thread (as the program's UI thread) and rethrows its failure. Work-done callbacks
-        /// (WorkerHelper, BackgroundWorker) are posted to this thread: Mono's WinForms context would post them to the
+        /// Runs the body on an STA thread (as the program's UI thread) and rethrows its failure. WorkerHelper's work
+        /// and BackgroundWorker's callbacks are posted to this thread: Mono's WinForms context would post them to the
         /// first UI thread of the process, which an earlier step has ended.
         /// </summary>
         public static void Sta(Action body)
@@ -38,7 +38,7 @@ namespace EarlyEducationMaster.Tests
             if (error != null) throw new Exception("UI step failed", error);
         }
 
-        /// <summary>Work-done callbacks posted and not yet run; whether one of them failed (Mono drops the exception).</summary>
+        /// <summary>Callbacks (WorkerHelper's work, BackgroundWorker's) posted and not yet run; whether one of them failed (Mono drops the exception).</summary>
         private static int posted;
         private static bool callbackFailed;
 
@@ -153,9 +153,8 @@ namespace EarlyEducationMaster.Tests
         }
 
         /// <summary>
-        /// Waits until the form's loaders are done: its loading picture (pbLoading) hidden again, or a loader's work-done
-        /// callback failed, which leaves it shown. The UI loop runs only for those callbacks, so the form is not repainted
-        /// while a loader fills its controls from a pool thread.
+        /// Waits until the form's loaders are done: its loading picture (pbLoading) hidden again, or a loader's posted
+        /// work and callback failed, which leaves it shown. The UI loop runs only while such work has been posted.
         /// </summary>
         public static void Loaded(Control form)
         {
