@@ -31,13 +31,6 @@ namespace Common
         /// </summary>
         public void ActionT(WorkerHelperEventHandler work, Delegate callback)
         {
-            if (isSync)
-            {
-                work();
-                if (callback != null)
-                    callback.DynamicInvoke();
-                return;
-            }
             SynchronizationContext context = SynchronizationContext.Current;
             SendOrPostCallback run = delegate
             {
@@ -47,9 +40,9 @@ namespace Common
                 if (callback != null)
                     callback.DynamicInvoke();
             };
-            if (context != null)
+            if (!isSync && context != null)
                 context.Post(run, null);
-            else if (control != null && control.IsHandleCreated)
+            else if (!isSync && control != null && control.IsHandleCreated)
                 control.BeginInvoke(run, new object[] { null });
             else
                 run(null);
