@@ -16,7 +16,7 @@ namespace EarlyEducationMaster.Tests
     /// <summary>Organisations, users, articles, points and questions (issue 8), through their screens.</summary>
     public class AdminTests
     {
-        /// <summary>A fresh id starting with a letter: the organ list's given SQL (id&lt;&gt;1) compares ids as numbers, leaving out one such as 1f….</summary>
+        /// <summary>A fresh id starting with a letter, so that "1" + NewId() is an id such as 1t…, which a numeric compare with 1 would take for 1.</summary>
         private static string NewId() { return "t" + Guid.NewGuid().ToString("N"); }
 
         private static void Type(object form, string box, string text) { Ui.Get<TextBox>(form, box).Text = text; }
