@@ -486,7 +486,7 @@ namespace BLL.Entity
         {
             int result = 0;
             //总的安排上课
-            string sql = "select sum(curricula_number) numer_total from baby_arrange where baby_id = '" + babyId + "'";
+            string sql = "select sum(curricula_number) numer_total from baby_arrange where baby_id = '" + EscapeSql(babyId) + "'";
             object total = dal.QuerySql(sql).Tables[0].Rows[0]["numer_total"];
             int numberTotal = 0;
             if (total != null && total.ToString().Length > 0)
@@ -494,7 +494,7 @@ namespace BLL.Entity
                 numberTotal = int.Parse(total.ToString());
             }
             //已经使用的
-            sql = "select count(id) use_number from hour_log where baby_arrange_id in (select id from baby_arrange where baby_id = '" + babyId + "')";
+            sql = "select count(id) use_number from hour_log where baby_arrange_id in (select id from baby_arrange where baby_id = '" + EscapeSql(babyId) + "')";
             object use = dal.QuerySql(sql).Tables[0].Rows[0]["use_number"];
             int numberUse = 0;
             if (use != null && use.ToString().Length > 0)
@@ -512,7 +512,7 @@ namespace BLL.Entity
         /// <returns></returns>
         public List<Model.Bean.CurriculaTableBean> GetAllCurriculaTableByBaby(string babyId, string addStr)
         {
-            string where = "arrange_id in (select arrange_id from baby_arrange where baby_id = '" + babyId + "') " + addStr;
+            string where = "arrange_id in (select arrange_id from baby_arrange where baby_id = '" + EscapeSql(babyId) + "') " + addStr;
             return BabyDataTableToBeanList(GetList(where).Tables[0], babyId);
         }
 
@@ -590,8 +590,8 @@ namespace BLL.Entity
         /// <returns></returns>
         public List<Model.Bean.CurriculaTableBean> GetCurriculaTablesByTeacher(string teacherId, string addStr)
         {
-            string where = " id in (select id from curricula_table where import_teacher = '" + teacherId + "' " +
-                "or cooperate_teacher = '" + teacherId + "') " + addStr;
+            string where = " id in (select id from curricula_table where import_teacher = '" + EscapeSql(teacherId) + "' " +
+                "or cooperate_teacher = '" + EscapeSql(teacherId) + "') " + addStr;
             return TeacherDataTableToBeanList(GetList(where).Tables[0], teacherId);
         }
 
@@ -899,14 +899,14 @@ namespace BLL.Entity
         /// <returns></returns>
         public List<Model.Bean.CurriculaTableBean> GetTodayCurriculaTableByBaby(string baby_id,string today,string typeState)
         {
-            string sql = "select * from curricula_table where arrange_id in (select arrange_id from baby_arrange where baby_id = '" + baby_id + "' ";
+            string sql = "select * from curricula_table where arrange_id in (select arrange_id from baby_arrange where baby_id = '" + EscapeSql(baby_id) + "' ";
             switch (typeState)
             {
                 case "1":
-                    sql += "and begin_date <= '" + TimerClass.SystemTimer.GetServerDateTimer().ToString("yyyy-MM-dd") + "' and end_date >= '" + TimerClass.SystemTimer.GetServerDateTimer().ToString("yyyy-MM-dd") + "') and arrangedate = '" + today + "'";
+                    sql += "and begin_date <= '" + TimerClass.SystemTimer.GetServerDateTimer().ToString("yyyy-MM-dd") + "' and end_date >= '" + TimerClass.SystemTimer.GetServerDateTimer().ToString("yyyy-MM-dd") + "') and arrangedate = '" + EscapeSql(today) + "'";
                     break;
                 case "2":
-                    sql += ") and arrangedate < '" + today + "' group by  arrange_id";
+                    sql += ") and arrangedate < '" + EscapeSql(today) + "' group by  arrange_id";
                     break;
                 default:
                     break;
@@ -998,6 +998,14 @@ namespace BLL.Entity
                 }
             }
             return modelList;
+        }
+
+        /// <summary>
+        /// 转义SQL字符串中的单引号
+        /// </summary>
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
 
         #endregion
