@@ -317,11 +317,18 @@ namespace BLL.Entity
             // gone their dependent records can no longer be reached through the baby. The result
             // reflects only the final delete, not the per-parent ones.
             List<Model.Entity.family> familyList = DataTableToList(GetListByBabyId(babyId));
+            string cacheKeys = "familyListBean|familyDataSet";
             foreach (Model.Entity.family family in familyList)
             {
                 dal_indagate.DeleteIndagateByFamily(family.id);
+                cacheKeys += "|familyModel-" + family.id;
             }
-            return dal.DeleteFamilyByBaby(babyId);
+            bool deleted = dal.DeleteFamilyByBaby(babyId);
+            if (deleted)
+            {
+                DataCache.RemoveKeysCache(cacheKeys);
+            }
+            return deleted;
         }
 
         /// <summary>
