@@ -289,7 +289,18 @@ namespace BLL.Entity
         }
         public bool DeletePerformanceByCustom(string custom_id)
         {
-            return dal.DeletePerformanceByCustom(custom_id);
+            List<Model.Entity.performance> deleted = GetPerformancesByCustom(custom_id);
+            if (dal.DeletePerformanceByCustom(custom_id))
+            {
+                string keys = "performanceListBean|performanceDataSet";
+                foreach (Model.Entity.performance item in deleted)
+                {
+                    keys += "|performanceModel-" + item.id;
+                }
+                DataCache.RemoveKeysCache(keys);
+                return true;
+            }
+            return false;
         }
         /// <summary>
         /// Each item goes through Add, so each gets a new id and clears the caches once per item.
