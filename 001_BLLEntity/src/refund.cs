@@ -361,6 +361,7 @@ namespace BLL.Entity
             curricula_compose cc = new curricula_compose();
             Model.Entity.curricula_compose ccModel = cc.GetModel(currid);
             moneyBack = double.Parse(((ccModel.price / ccModel.curricula_number) * (ccModel.curricula_number - logClsNo)).ToString("0.00"));
+            moneyBack = moneyBack < 0 ? 0 : moneyBack;
             return moneyBack;
         }
 
@@ -384,7 +385,7 @@ namespace BLL.Entity
             Msg = "该体系共【" + ccModel.curricula_number + "】节，"
                 + "总计【" + ccModel.price + "】元；"
                 + "已被使用【" + logClsNo + "】节，"
-                + "剩余【" + (ccModel.curricula_number - logClsNo) + "】节可退费";
+                + "剩余【" + Math.Max(0, ccModel.curricula_number - logClsNo) + "】节可退费";
             return Msg;
         }
 
