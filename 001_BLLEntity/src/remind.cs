@@ -388,14 +388,14 @@ namespace BLL.Entity
                         //当前时间
                         DateTime nowDt = SystemTimer.GetServerDateTimer();
                         Model.Entity.dict_code_item dci = item_dal.GetModelByCodeValue("RemindTime", model.time);
-                        DateTime bs = DateTime.Parse(model.begindate.ToString("yyyy-MM-dd") + " " + dci.name);
+                        DateTime bs = DateTime.Parse(model.begindate.ToString("yyyy-MM-dd") + " " + (dci != null ? dci.name : ""));
                         //1,当前时间早于提醒时间,提醒显示为"未开始"
                         //2,当前时间晚于提醒时间并且早于结束时间，显示为"进行中"
                         //3,当前时间晚于结束时间,显示"已结束"
                         //判断是否循环   
                         if (model.cycstatus)
                         {
-                            DateTime end = DateTime.Parse(model.enddate.ToString("yyyy-MM-dd") + " " + dci.name);
+                            DateTime end = DateTime.Parse(model.enddate.ToString("yyyy-MM-dd") + " " + (dci != null ? dci.name : ""));
                             if (DateTime.Compare(nowDt, bs) < 0)
                             {
                                 model.statu = "未开始";
