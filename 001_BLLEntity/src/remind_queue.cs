@@ -357,7 +357,10 @@ namespace BLL.Entity
             if (remind != null)
             {
                 //先删除队列里有的数据避免重复
-                this.DeleteQueueByRemind(remind.id);
+                foreach (Model.Entity.remind_queue oldQueue in this.GetModelList(" remind_id = '" + EscapeSql(remind.id) + "' and reminduser = '" + EscapeSql(remindUserBean.user_id) + "'"))
+                {
+                    this.Delete(oldQueue.id);
+                }
                 foreach (DateTime remindTime in remindTimes)
                 {
                     queue = new Model.Entity.remind_queue();
