@@ -50,7 +50,7 @@ namespace DAL.MySql.Entity
 			strSql.Append("@id,@activity_id,@principal,@department,@hire,@linkman,@linkphone,@drumbeating,@total_charge)");
 			getSql.Append("select id ");
 			getSql.Append("from activity_arranged ");
-			getSql.Append("where id=@id and activity_id=@activity_id and principal=@principal and department=@department and hire=@hire and linkman=@linkman and linkphone=@linkphone and drumbeating=@drumbeating and total_charge=@total_charge");
+			getSql.Append("where id=@id and activity_id<=>@activity_id and principal<=>@principal and department<=>@department and hire<=>@hire and linkman<=>@linkman and linkphone<=>@linkphone and drumbeating<=>@drumbeating and total_charge<=>@total_charge");
 			int rows=dal.ExecuteSql(strSql.ToString());
 			return dal.GetSingle(getSql.ToString()).ToString();
 		}
