@@ -56,7 +56,7 @@ namespace DAL.MySql.Entity
 
 
             strSql1.Append("select id from activity_circs ");
-            strSql1.Append("where id=@id and activity_id=@activity_id and precast_number=@precast_number and fact_number=@fact_number and availability_number=@availability_number and cause=@cause and result=@result and deficiency=@deficiency and summarize=@summarize ");
+            strSql1.Append("where id<=>@id and activity_id<=>@activity_id and precast_number<=>@precast_number and fact_number<=>@fact_number and availability_number<=>@availability_number and cause<=>@cause and result<=>@result and deficiency<=>@deficiency and summarize<=>@summarize ");
             db.ExecuteSql(strSql.ToString());
             return db.GetSingle(strSql1.ToString()).ToString();
         }
