@@ -152,6 +152,14 @@ namespace DAL.MySql.Entity
                     {
                         model.teacher_id=ds.Tables[0].Rows[0]["teacher_id"].ToString();
                     }
+                    if(ds.Tables[0].Rows[0]["objective_assignment"]!=null && ds.Tables[0].Rows[0]["objective_assignment"].ToString()!="")
+                    {
+                        model.objective_assignment=double.Parse(ds.Tables[0].Rows[0]["objective_assignment"].ToString());
+                    }
+                    if(ds.Tables[0].Rows[0]["fact_assignment"]!=null && ds.Tables[0].Rows[0]["fact_assignment"].ToString()!="")
+                    {
+                        model.fact_assignment=double.Parse(ds.Tables[0].Rows[0]["fact_assignment"].ToString());
+                    }
                     if(ds.Tables[0].Rows[0]["member_number"]!=null && ds.Tables[0].Rows[0]["member_number"].ToString()!="")
                     {
                         model.member_number=int.Parse(ds.Tables[0].Rows[0]["member_number"].ToString());
