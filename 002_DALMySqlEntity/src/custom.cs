@@ -597,13 +597,13 @@ namespace DAL.MySql.Entity
             mysql.AddParameters("@begin", begin, DbType.DateTime);
             mysql.AddParameters("@end", end, DbType.DateTime);
             object obj = mysql.GetSingle(strSql.ToString());
-            if (obj == null)
+            if (obj == null || obj == DBNull.Value)
             {
                 return 0;
             }
             else
             {
-                return int.Parse(obj.ToString());
+                return (int)Convert.ToDecimal(obj);
             }
         }
 
@@ -613,7 +613,7 @@ namespace DAL.MySql.Entity
         public List<EnrollNumberBean> GetCountEnroll(DateTime beginDate,DateTime endDate)
         {
             DbBase mysql = DalAction.GetHelper();
-            string sql = @"select t.name as user_name,count(*) as enroll_number,sum(t1.allot_money) as performance,t1.id as user_id from user t ,(select * from custom_performance where custom_id in(select t.baby_id from custom t where t.enrolldate>=@beginDate and t.enrolldate<@endDate)) t1 where t.id = t1.allot_teacher and t1.auditing_tag = 1  ";
+            string sql = @"select t.name as user_name,count(*) as enroll_number,sum(t1.allot_money) as performance,t1.allot_teacher as user_id from user t ,(select * from custom_performance where custom_id in(select t.baby_id from custom t where t.enrolldate>=@beginDate and t.enrolldate<@endDate)) t1 where t.id = t1.allot_teacher and t1.auditing_tag = 1  ";
             
             //超级管理员可以查看全部机构数据
             if (!Model.Bean.LoginInfo.loginUser.Is_system && Model.Bean.LoginInfo.loginUser.organ_id != null && Model.Bean.LoginInfo.loginUser.organ_id.Trim().Length > 0)
