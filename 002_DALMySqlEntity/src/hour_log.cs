@@ -250,23 +250,27 @@ namespace DAL.MySql.Entity
             {
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    if (ds.Tables[0].Rows[0]["id"] != null && ds.Tables[0].Rows[0]["id"].ToString() != "")
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        model.id = ds.Tables[0].Rows[0]["id"].ToString();
+                        model = new Model.Entity.hour_log();
+                        if (ds.Tables[0].Rows[i]["id"] != null && ds.Tables[0].Rows[i]["id"].ToString() != "")
+                        {
+                            model.id = ds.Tables[0].Rows[i]["id"].ToString();
+                        }
+                        if (ds.Tables[0].Rows[i]["baby_arrange_id"] != null && ds.Tables[0].Rows[i]["baby_arrange_id"].ToString() != "")
+                        {
+                            model.baby_arrange_id = ds.Tables[0].Rows[i]["baby_arrange_id"].ToString();
+                        }
+                        if (ds.Tables[0].Rows[i]["curricula_table_id"] != null && ds.Tables[0].Rows[i]["curricula_table_id"].ToString() != "")
+                        {
+                            model.curricula_table_id = ds.Tables[0].Rows[i]["curricula_table_id"].ToString();
+                        }
+                        if (ds.Tables[0].Rows[i]["signtime"] != null && ds.Tables[0].Rows[i]["signtime"].ToString() != "")
+                        {
+                            model.signtime = DateTime.Parse(ds.Tables[0].Rows[i]["signtime"].ToString());
+                        }
+                        list.Add(model);
                     }
-                    if (ds.Tables[0].Rows[0]["baby_arrange_id"] != null && ds.Tables[0].Rows[0]["baby_arrange_id"].ToString() != "")
-                    {
-                        model.baby_arrange_id = ds.Tables[0].Rows[0]["baby_arrange_id"].ToString();
-                    }
-                    if (ds.Tables[0].Rows[0]["curricula_table_id"] != null && ds.Tables[0].Rows[0]["curricula_table_id"].ToString() != "")
-                    {
-                        model.curricula_table_id = ds.Tables[0].Rows[0]["curricula_table_id"].ToString();
-                    }
-                    if (ds.Tables[0].Rows[0]["signtime"] != null && ds.Tables[0].Rows[0]["signtime"].ToString() != "")
-                    {
-                        model.signtime = DateTime.Parse(ds.Tables[0].Rows[0]["signtime"].ToString());
-                    }
-                    list.Add(model);
                 }
                 else
                 {
