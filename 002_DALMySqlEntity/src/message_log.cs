@@ -218,6 +218,10 @@ namespace DAL.MySql.Entity
                 strSql.Append(" and organ_id = @organ_id ");
                 dal.AddParameters("@organ_id", Model.Bean.LoginInfo.loginUser.organ_id, DbType.String, 50);
             }
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" and "+strWhere);
+			}
 			return dal.Query(strSql.ToString());
 		}
 
