@@ -233,7 +233,7 @@ namespace DAL.MySql.Entity
 			DbBase DbBase = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select id,baby_id,curricula_id,amount,causation,account,createdate,approve ");
-			strSql.Append(" FROM refund,baby,curricula");
+			strSql.Append(" FROM refund");
 			if(strWhere.Trim()!="")
 			{
 				strSql.Append(" where " + strWhere);
