@@ -205,41 +205,44 @@ namespace EarlyEducationMaster.Com.Main
             {
                 return list;
             }
-            UserControlBean item = null;
-            foreach (UserControlBean bean2 in this.userControlItems)
+            for (DateTime monthDate = new DateTime(beginDate.Year, beginDate.Month, 1); monthDate <= endDate; monthDate = monthDate.AddMonths(1))
             {
-                // Keys are unpadded ToString values, such as "5" for May. They must match the
-                // format that InitData uses.
-                if (bean2.year.Equals(beginDate.Year.ToString()) && bean2.month.Equals(beginDate.Month.ToString()))
+                UserControlBean item = null;
+                foreach (UserControlBean bean2 in this.userControlItems)
                 {
-                    item = bean2;
-                }
-            }
-            if (item == null)
-            {
-                item = new UserControlBean
-                {
-                    year = beginDate.Year.ToString(),
-                    month = beginDate.Month.ToString(),
-                    list = new List<object>()
-                };
-                // On a cache miss the whole month is loaded and kept. Later calls for that month
-                // reuse the list and never reload it.
-                foreach (Model.Entity.curricula_table table in this.curriculaTable_bll.GetCurriculaTableByMonth(DateUtilities.GetStartOfMonth(beginDate.Month, beginDate.Year), DateUtilities.GetEndOfMonth(beginDate.Month, beginDate.Year)))
-                {
-                    item.list.Add(table);
-                }
-                this.userControlItems.Add(item);
-            }
-            if (item.list.Count > 0)
-            {
-                foreach (Model.Entity.curricula_table table2 in item.list)
-                {
-                    // The bounds widen to whole days. A beginDate at 14:30 counts from 00:00:00
-                    // that day, and endDate counts up to 23:59:59.
-                    if ((DateTime.Parse(beginDate.ToString("yyyy-MM-dd 00:00:00")) <= table2.arrangedate) && (table2.arrangedate <= DateTime.Parse(endDate.ToString("yyyy-MM-dd 23:59:59"))))
+                    // Keys are unpadded ToString values, such as "5" for May. They must match the
+                    // format that InitData uses.
+                    if (bean2.year.Equals(monthDate.Year.ToString()) && bean2.month.Equals(monthDate.Month.ToString()))
                     {
-                        list.Add(table2);
+                        item = bean2;
+                    }
+                }
+                if (item == null)
+                {
+                    item = new UserControlBean
+                    {
+                        year = monthDate.Year.ToString(),
+                        month = monthDate.Month.ToString(),
+                        list = new List<object>()
+                    };
+                    // On a cache miss the whole month is loaded and kept. Later calls for that month
+                    // reuse the list until RefreshUserControl reloads it.
+                    foreach (Model.Entity.curricula_table table in this.curriculaTable_bll.GetCurriculaTableByMonth(DateUtilities.GetStartOfMonth(monthDate.Month, monthDate.Year), DateUtilities.GetEndOfMonth(monthDate.Month, monthDate.Year)))
+                    {
+                        item.list.Add(table);
+                    }
+                    this.userControlItems.Add(item);
+                }
+                if (item.list.Count > 0)
+                {
+                    foreach (Model.Entity.curricula_table table2 in item.list)
+                    {
+                        // The bounds widen to whole days. A beginDate at 14:30 counts from 00:00:00
+                        // that day, and endDate counts up to 23:59:59.
+                        if ((DateTime.Parse(beginDate.ToString("yyyy-MM-dd 00:00:00")) <= table2.arrangedate) && (table2.arrangedate <= DateTime.Parse(endDate.ToString("yyyy-MM-dd 23:59:59"))))
+                        {
+                            list.Add(table2);
+                        }
                     }
                 }
             }
@@ -253,6 +256,16 @@ namespace EarlyEducationMaster.Com.Main
         {
             if (this.curriculaBean != null)
             {
+                foreach (UserControlBean bean in this.userControlItems)
+                {
+                    int year = int.Parse(bean.year);
+                    int month = int.Parse(bean.month);
+                    bean.list.Clear();
+                    foreach (Model.Entity.curricula_table table in this.curriculaTable_bll.GetCurriculaTableByMonth(DateUtilities.GetStartOfMonth(month, year), DateUtilities.GetEndOfMonth(month, year)))
+                    {
+                        bean.list.Add(table);
+                    }
+                }
                 this.BuildCurriculaData(this.curriculaBean.begin_date, this.curriculaBean.end_date);
             }
         }
