@@ -67,11 +67,12 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
             Common.ComboBoxItem.ListItem item = checkedListBoxSignCurriculas.SelectedItem as Common.ComboBoxItem.ListItem;
             if (item != null)
             {
-                // Only an exact "0" blocks the tick. A missing entry (null) lets the tick stand.
+                // Only a count of zero or less blocks the tick. A missing entry (null) lets the tick stand.
                 object text = curriculaNumberHashtable[item.Value.ToString() + "number"];
                 if (text != null)
                 {
-                    if (text.ToString().Equals("0"))
+                    int remaining;
+                    if (int.TryParse(text.ToString(), out remaining) && remaining <= 0)
                     {
                         // Reverses the user's tick on the item just selected, so a course with
                         // nothing left cannot reach SaveData.
@@ -203,7 +204,7 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
                             // remaining, as the info text below shows.
                             int[] numbers = baby_arrange_bll.GetCurriculaNumber(list[0].id, list[0].arrange_id, "");
                             checkedListBoxSignCurriculas.Items.Add(new Common.ComboBoxItem.ListItem(temp.id, temp.arrangename + "[" + temp.arrangetimeStr + "]"));
-                            // Stored as a string so the "0" comparison on selection matches. For
+                            // Stored as a string that the selection check parses. For
                             // example, 0 remaining lessons becomes "0" and the item is unticked.
                             curriculaNumberHashtable.Add(temp.id + "number", numbers[1].ToString());
                             curriculaNumberHashtable.Add(temp.id + "text", "[已上课时:" + numbers[0] + ";剩余签到课时:" + numbers[1] + "]");
