@@ -348,7 +348,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             decimal allot_money = numericUpDownAllotMoney.Value;
             ListItem li = this.comboBoxTeacher.SelectedItem as ListItem;
             
-            if (li == null)
+            if (li == null || !Validator.checkRequired(li.Value.ToString()))
             {
                 new MsgBox().Show(this, "分配教师不能为空！", "Ok", "warning");
                 this.comboBoxTeacher.Focus();
