@@ -423,6 +423,10 @@ namespace EarlyEducationMaster.Com.Manage.Integra
             {
                 item.SubItems.Add(baby.name);
             }
+            else
+            {
+                item.SubItems.Add("");
+            }
             // A use_tag of "0" shows as an increase; any other value shows as a deduction.
             item.SubItems.Add(integra.use_tag.Equals("0") ? "增加" : "扣除");
             item.SubItems.Add(integra.number.ToString());
