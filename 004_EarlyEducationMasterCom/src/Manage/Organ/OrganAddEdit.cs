@@ -586,8 +586,11 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             ch.opendate = dateTimePickerOpendate.Value;
             ch.web = textBoxWeb.Text;
             ch.address = textBoxAddress.Text;
-            // Server time is written on every pack, so edits overwrite createdate as well.
-            ch.createdate = SystemTimer.GetServerDateTimer();
+            // Server time is written as createdate only when adding, so edits keep the stored value.
+            if (_organ == null)
+            {
+                ch.createdate = SystemTimer.GetServerDateTimer();
+            }
         }
 
         /// <summary>
