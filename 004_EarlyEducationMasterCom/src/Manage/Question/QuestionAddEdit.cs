@@ -788,7 +788,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
             {
                 foreach (ListViewItem item in listViewAnswer.SelectedItems)
                 {
-                    string[] dicts = item.SubItems[0].Tag.ToString().Split(',');
+                    string[] dicts = item.SubItems[0].Tag.ToString().Split(new char[] { ',' }, 3);
                     dateTimePickerVisitDate.Value = DateTime.Parse(item.SubItems[3].Text);
                     txtAnswer.Text = dicts[2];
                     // The member and visitor are reselected in the pickers so a following add uses
@@ -1065,7 +1065,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
                     answer.id = id;
                     answer.question_id = _question.id;
                 }
-                string[] dicts = item.SubItems[0].Tag.ToString().Split(',');
+                string[] dicts = item.SubItems[0].Tag.ToString().Split(new char[] { ',' }, 3);
                 if (dicts.Length > 0)
                 {
                     answer.baby_id = dicts[0];  
@@ -1260,6 +1260,11 @@ namespace EarlyEducationMaster.Com.Manage.Question
                         item.SubItems.Add(babyItem.Text);//回答会员姓名
                         break;
                     }
+                }
+                if (item.SubItems[0].Tag == null)
+                {
+                    item.SubItems[0].Tag = answer.baby_id + "," + answer.visitor + "," + answer.title;
+                    item.SubItems.Add("");//回答会员姓名
                 }
                 // The visitor name is fetched by id for each answer row.
                 item.SubItems.Add(user_bll.GetModel(answer.visitor).name);//回访人姓名
