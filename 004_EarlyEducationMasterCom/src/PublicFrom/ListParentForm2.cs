@@ -88,6 +88,10 @@ namespace EarlyEducationMaster.Com.PublicFrom
         /// <param name="e"></param>
         private void panelTop_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
             // The panel holds the mouse capture while the button is down, so release it first or
             // the system cannot take over the drag.
             ReleaseCapture();
