@@ -121,10 +121,9 @@ namespace Common.ValidatorData
                                         { return true; }//有不一樣的值
                                         break;
                                     case "RichTextBox":
-                                        // RichTextBox ignores the saved Tag and reports a change
-                                        // whenever the undo buffer holds an edit, so text typed
-                                        // and then restored by hand still counts as changed.
-                                        if (((RichTextBox)control3).CanUndo)
+                                        // RichTextBox compares the saved Tag with its current
+                                        // text, as the other text fields do.
+                                        if (TagStr != ((RichTextBox)control3).Text)
                                         { return true; }//有不一樣的值
                                         break;
                                     case "ListBox":
@@ -264,11 +263,9 @@ namespace Common.ValidatorData
                                                         { return true; }//有不一樣的值
                                                         break;
                                                     case "RichTextBox":
-                                                        // RichTextBox ignores the saved Tag and reports a
-                                                        // change whenever the undo buffer holds an edit, so
-                                                        // text typed and then restored by hand still counts
-                                                        // as changed.
-                                                        if (((RichTextBox)control5).CanUndo)
+                                                        // RichTextBox compares the saved Tag with its
+                                                        // current text, as the other text fields do.
+                                                        if (TagStr != ((RichTextBox)control5).Text)
                                                         { return true; }//有不一樣的值
                                                         break;
                                                     case "ListBox":
@@ -400,11 +397,9 @@ namespace Common.ValidatorData
                                                 { return true; }//有不一樣的值
                                                 break;
                                             case "RichTextBox":
-                                                // RichTextBox ignores the saved Tag and reports a
-                                                // change whenever the undo buffer holds an edit, so
-                                                // text typed and then restored by hand still counts
-                                                // as changed.
-                                                if (((RichTextBox)control5).CanUndo)
+                                                // RichTextBox compares the saved Tag with its
+                                                // current text, as the other text fields do.
+                                                if (TagStr != ((RichTextBox)control5).Text)
                                                 { return true; }//有不一樣的值
                                                 break;
                                             case "ListBox":
@@ -516,10 +511,9 @@ namespace Common.ValidatorData
                                 { return true; }//有不一樣的值
                                 break;
                             case "RichTextBox":
-                                // RichTextBox ignores the saved Tag and reports a change whenever
-                                // the undo buffer holds an edit, so text typed and then restored
-                                // by hand still counts as changed.
-                                if (((RichTextBox)control2).CanUndo)
+                                // RichTextBox compares the saved Tag with its current text, as
+                                // the other text fields do.
+                                if (TagStr != ((RichTextBox)control2).Text)
                                 { return true; }//有不一樣的值
                                 break;
                             case "ListBox":
@@ -628,10 +622,9 @@ namespace Common.ValidatorData
                                 { return true; }//有不一樣的值
                                 break;
                             case "RichTextBox":
-                                // RichTextBox ignores the saved Tag and reports a change whenever
-                                // the undo buffer holds an edit, so text typed and then restored
-                                // by hand still counts as changed.
-                                if (((RichTextBox)control2).CanUndo)
+                                // RichTextBox compares the saved Tag with its current text, as
+                                // the other text fields do.
+                                if (TagStr != ((RichTextBox)control2).Text)
                                 { return true; }//有不一樣的值
                                 break;
                             case "ListBox":
@@ -691,10 +684,9 @@ namespace Common.ValidatorData
                         { return true; }//有不一樣的值
                         break;
                     case "RichTextBox":
-                        // RichTextBox ignores the saved Tag and reports a change whenever the undo
-                        // buffer holds an edit, so text typed and then restored by hand still
-                        // counts as changed.
-                        if (((RichTextBox)control2).CanUndo)
+                        // RichTextBox compares the saved Tag with its current text, as the other
+                        // text fields do.
+                        if (TagStr != ((RichTextBox)control2).Text)
                         { return true; }//有不一樣的值
                         break;
                     case "ListBox":
@@ -846,10 +838,9 @@ namespace Common.ValidatorData
                                         { return true; }//有不一樣的值
                                         break;
                                     case "RichTextBox":
-                                        // RichTextBox ignores the saved Tag and reports a change
-                                        // whenever the undo buffer holds an edit, so text typed
-                                        // and then restored by hand still counts as changed.
-                                        if (((RichTextBox)control3).CanUndo)
+                                        // RichTextBox compares the saved Tag with its current
+                                        // text, as the other text fields do.
+                                        if (TagStr != ((RichTextBox)control3).Text)
                                         { return true; }//有不一樣的值
                                         break;
                                     case "ListBox":
