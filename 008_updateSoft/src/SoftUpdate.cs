@@ -150,6 +150,7 @@ namespace updateSoft
                 fm.Dispose();
                 fm.Close();
                 Application.Exit();
+                return;
             }
             try
             {
@@ -326,6 +327,7 @@ namespace updateSoft
                                 }
                                 catch
                                 {
+                                    return false;
                                 }
                             }
                         }
