@@ -115,7 +115,7 @@ namespace DAL.MySql.Entity
             DbBase dbHelperSQL = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from baby_compose ");
-            strSql.Append(" where id in (" + idlist + ")  ");
+            strSql.Append(" where id in (" + dbHelperSQL.AddInParameters(idlist) + ")  ");
             int rows = dbHelperSQL.ExecuteSql(strSql.ToString());
             if (rows > 0)
             {

@@ -134,7 +134,7 @@ namespace DAL.MySql.Entity
            DbBase dbHelperSQL = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from integra ");
-            strSql.Append(" where id in (" + idlist + ")  ");
+            strSql.Append(" where id in (" + dbHelperSQL.AddInParameters(idlist) + ")  ");
             int rows = dbHelperSQL.ExecuteSql(strSql.ToString());
             if (rows > 0)
             {

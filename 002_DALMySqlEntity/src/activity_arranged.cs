@@ -119,7 +119,7 @@ namespace DAL.MySql.Entity
 			DbBase dal=DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from activity_arranged ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + dal.AddInParameters(idlist) + ")  ");
 			int rows=dal.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

@@ -104,7 +104,7 @@ namespace DAL.MySql.Entity
             DbBase db = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from baby_arrange ");
-            strSql.Append(" where id in (" + idlist + ")  ");
+            strSql.Append(" where id in (" + db.AddInParameters(idlist) + ")  ");
             int rows = db.ExecuteSql(strSql.ToString());
             if (rows > 0)
             {

@@ -117,7 +117,7 @@ namespace DAL.MySql.Entity {
             DbBase dbHelper = DalAction.GetHelper();
             System.Text.StringBuilder stringPlus = new System.Text.StringBuilder();
             stringPlus.Append("delete from bespeak_audition ");
-            stringPlus.Append(" where id in (" + idlist + ")  ");
+            stringPlus.Append(" where id in (" + dbHelper.AddInParameters(idlist) + ")  ");
 
             int rows = dbHelper.ExecuteSql(stringPlus.ToString());
             if (rows > 0) {

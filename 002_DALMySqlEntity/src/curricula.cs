@@ -125,7 +125,7 @@ namespace DAL.MySql.Entity
             DbBase dbhelper = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from curricula ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + dbhelper.AddInParameters(idlist) + ")  ");
             int rowsAffected = dbhelper.ExecuteSql(strSql.ToString());
             if (rowsAffected > 0)
             {

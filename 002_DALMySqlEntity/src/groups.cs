@@ -123,7 +123,7 @@ namespace DAL.MySql.Entity
 			DbBase dal=DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from groups ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + dal.AddInParameters(idlist) + ")  ");
 			int rows=dal.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

@@ -108,7 +108,7 @@ namespace DAL.MySql.Entity
             DbBase helper = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from popedom ");
-            strSql.Append(" where id in (" + idlist + ")  ");
+            strSql.Append(" where id in (" + helper.AddInParameters(idlist) + ")  ");
             int rows = helper.ExecuteSql(strSql.ToString());
             if (rows > 0)
             {

@@ -192,7 +192,7 @@ namespace DAL.MySql.Entity
 			DbBase dal = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from post ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + dal.AddInParameters(idlist) + ")  ");
             int rows = dal.ExecuteSql(strSql.ToString());
 			if (rows>0)
 			{

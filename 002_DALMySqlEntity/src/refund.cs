@@ -129,7 +129,7 @@ namespace DAL.MySql.Entity
 			DbBase DbBase = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from refund ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + DbBase.AddInParameters(idlist) + ")  ");
             int rows = DbBase.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

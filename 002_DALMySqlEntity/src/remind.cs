@@ -143,7 +143,7 @@ namespace DAL.MySql.Entity
 			DbBase DbBase = DalAction.GetHelper();
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from remind ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + DbBase.AddInParameters(idlist) + ")  ");
             int rows = DbBase.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

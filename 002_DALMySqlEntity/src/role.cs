@@ -124,7 +124,7 @@ namespace DAL.MySql.Entity
             DbBase dbHelperSQL=DalAction.GetHelper(); 
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from role ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			strSql.Append(" where id in (" + dbHelperSQL.AddInParameters(idlist) + ")  ");
 			int rows=dbHelperSQL.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

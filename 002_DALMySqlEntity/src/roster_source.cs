@@ -135,7 +135,7 @@ namespace DAL.MySql.Entity
             DbBase dbase = DalAction.GetHelper();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from roster_source ");
-            strSql.Append(" where id in (" + idlist + ")  ");
+            strSql.Append(" where id in (" + dbase.AddInParameters(idlist) + ")  ");
             int rows = dbase.ExecuteSql(strSql.ToString());
             if (rows > 0)
             {
