@@ -69,7 +69,7 @@ namespace EarlyEducationMaster.Tests
         private static void AddOrgan(string id, string code, int userLimit)
         {
             Db.Exec("insert into organ (id, name, brand, registerName, juridicalPerson, opendate, personnel, address, web, createdate, code, userlimit) " +
-                "values (@p0, @p1, '', '', '', now(), 0, '', '', now(), @p1, " + userLimit + ")", id, code);
+                "values (@p0, @p1, '', '', '', now(), 0, '', '', '2020-01-02', @p1, " + userLimit + ")", id, code);
         }
 
         private static void DeleteOrgan(string organId)
@@ -108,6 +108,14 @@ namespace EarlyEducationMaster.Tests
                     Assert.Equal("测试机构0", row().Cells[1].FormattedValue);
                     // an id such as "1t…" is a string, not the number 1
                     Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((Model.Entity.organ)r.DataBoundItem).id == oneId);
+                    // an edit keeps the stored creation date
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Model.Entity.organ)r.DataBoundItem).id == oneId).Cells[0];
+                    Ui.Click(list, "btnEdit_Click");
+                    OrganAddEdit edit = Ui.Opened<OrganAddEdit>();
+                    foreach (string box in new[] { "textBoxOrganName", "textBoxBrand", "textBoxRegisterName", "textBoxJuridicalPerson", "textBoxAddress" })
+                        Type(edit, box, "改过的机构");
+                    Assert.Contains("机构信息保存成功！", Submit(edit).Single());
+                    Assert.Equal(new DateTime(2020, 1, 2), (DateTime)Db.Scalar("select createdate from organ where id=@p0", oneId));
 
                     // SMS allotment of the new organ
                     grid.CurrentCell = row().Cells[0];
@@ -382,7 +390,7 @@ namespace EarlyEducationMaster.Tests
                     Ui.Click(list, "button_sele_Click");
                     Assert.Equal(name, ((QuestionBean)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).name);
 
-                    // answers: an answer added then removed leaves no member picked, so the next add asks for one
+                    // answers (a comma in one is kept): an answer added then removed leaves no member picked, so the next add asks for one
                     Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                     Ui.Click(list, "btnEdit_Click");
                     QuestionAddEdit edit = Ui.Opened<QuestionAddEdit>();
@@ -391,7 +399,7 @@ namespace EarlyEducationMaster.Tests
                     {
                         Pick(edit, "listBoxbaby", "listBoxbaby_MouseDoubleClick", babyId);
                         Pick(edit, "listBoxVisitor", "listBoxVisitor_MouseDoubleClick", babyId);
-                        Type(edit, "txtAnswer", "满意" + i);
+                        Type(edit, "txtAnswer", "满意," + i);
                         Ui.Call(edit, "linkLabelAnswerAdd_LinkClicked", edit, null);
                         if (i == 0)
                         {
@@ -402,7 +410,7 @@ namespace EarlyEducationMaster.Tests
                     }
                     Assert.Contains("问卷信息保存成功！", Submit(edit).Single());
                     string questionId = (string)Db.Scalar("select id from question where name=@p0", name);
-                    Assert.Equal("满意1", Db.Scalar("select title from answer where question_id=@p0 and baby_id=@p1", questionId, babyId));
+                    Assert.Equal("满意,1", Db.Scalar("select title from answer where question_id=@p0 and baby_id=@p1", questionId, babyId));
                     Ui.Loaded(list);
 
                     Ui.Click(list, "button_sele_Click");

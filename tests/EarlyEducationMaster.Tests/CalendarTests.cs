@@ -389,6 +389,34 @@ namespace EarlyEducationMaster.Tests
         }
 
         [Fact]
+        public void MainWeekTimetableShowsAWeekAcrossTwoMonthsAndRefreshes()
+        {
+            Run(() =>
+            {
+                string name = Fresh("跨月课");
+                // Monday 29 July to Sunday 4 August 2030
+                string july = AddSession(name, new DateTime(2030, 7, 30)), august = AddSession(name, new DateTime(2030, 8, 2));
+                try
+                {
+                    UserControlCurricula week = new UserControlCurricula();
+                    Host(week);
+                    week.InitCurricula(new ShortcutBean { begin_date = new DateTime(2030, 7, 29), end_date = new DateTime(2030, 8, 4) });
+                    DayScheduleControl control = Ui.Get<DayScheduleControl>(week, "dayScheduleControlCurriculaes");
+                    Assert.Contains(control.Appointments, a => ((Model.Entity.curricula_table)a.Tag).id == july);
+                    Assert.Contains(control.Appointments, a => ((Model.Entity.curricula_table)a.Tag).id == august);
+                    string added = AddSession(name, new DateTime(2030, 8, 3));
+                    week.RefreshUserControl();
+                    Assert.Contains(control.Appointments, a => ((Model.Entity.curricula_table)a.Tag).id == added);
+                }
+                finally
+                {
+                    Db.Exec("delete from curricula_arrange where id in (select arrange_id from curricula_table where arrangename like @p0)", name + "%");
+                    Db.Exec("delete from curricula_table where arrangename like @p0", name + "%");
+                }
+            });
+        }
+
+        [Fact]
         public void TimeSlotAddedRefusingMalformedTime()
         {
             Run(() =>

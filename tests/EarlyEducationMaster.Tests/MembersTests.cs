@@ -418,6 +418,9 @@ namespace EarlyEducationMaster.Tests
                         NumericUpDown money = Ui.Get<NumericUpDown>(f, "numericUpDownAllotMoney");
                         ListView rows = Ui.Get<ListView>(f, "listViewPerformances");
                         posts.SelectedIndex = posts.FindStringExact("教师");
+                        teachers.SelectedIndex = 0;
+                        money.Value = 100;
+                        Ui.Call(f, "linkLabelAdd_LinkClicked", f, null);
                         teachers.SelectedIndex = teachers.FindStringExact(teacherName);
                         money.Value = 600;
                         Ui.Call(f, "linkLabelAdd_LinkClicked", f, null);
@@ -430,7 +433,7 @@ namespace EarlyEducationMaster.Tests
                         Ui.Click(f, "buttonSubmit_Click");
                     } },
             }));
-            Shown(shown, "分配金额必须小于或等于剩余金额！", "分配金额超出缴纳金额，请仔细检查！", "业绩分配保存成功！");
+            Shown(shown, "分配教师不能为空！", "分配金额必须小于或等于剩余金额！", "分配金额超出缴纳金额，请仔细检查！", "业绩分配保存成功！");
             Assert.Equal(300.0, Convert.ToDouble(Db.Scalar("select sum(allot_money) from custom_performance where custom_id = @p0", id)));
             DeleteBaby(id);
             Db.Exec("delete from user_post where user_id = @p0; delete from user where id = @p0", teacher);

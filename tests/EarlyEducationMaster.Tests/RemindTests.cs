@@ -119,6 +119,9 @@ namespace EarlyEducationMaster.Tests
             Assert.Equal(LoginInfo.loginUser.id, queue.Rows[0]["reminduser"]);
             Assert.Equal(tomorrow.AddHours(8), queue.Rows[0]["remindtime"]);
             Assert.Equal("明早八点上课", queue.Rows[0]["content"]);
+            // the reminder list still loads when a reminder has no time code
+            Db.Exec("update remind set time = null where theme = @p0", tag + "上课");
+            Assert.Contains(new BLL.Entity.remind().GetRemindBeanList(""), r => r.theme == tag + "上课");
         }
 
         [Fact]
