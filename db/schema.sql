@@ -1,5 +1,5 @@
 -- EarlyEducationMaster database schema (MariaDB / MySQL, InnoDB, utf8mb4).
--- One table for every table the SQL in 002_DALMySqlEntity, 001_BLLEntity and 004 names, with every
+-- One table for every table the SQL in DAL.MySql, BLL and EarlyEducationMaster names, with every
 -- column that SQL reads or writes. Run the server with the settings in db/my.cnf.
 --
 -- Types follow the code:

@@ -21,7 +21,7 @@ namespace EarlyEducationMaster.Tests
         /// <summary>A copy of the built program whose settings point its update check at the given address.</summary>
         private static string CopyProgram(string updateUrl)
         {
-            string from = Path.Combine(Root, "004_EarlyEducationMasterCom/bin/Debug/net48");
+            string from = Path.Combine(Root, "EarlyEducationMaster/bin/Debug/net48");
             string to = Path.Combine(Path.GetTempPath(), "eem-update-" + Guid.NewGuid().ToString("N"));
             foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
