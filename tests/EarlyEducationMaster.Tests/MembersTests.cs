@@ -343,6 +343,23 @@ namespace EarlyEducationMaster.Tests
             Shown(shown, "会员补课成功！");
             Assert.Equal("补课", Db.Scalar("select makeup from hour_log where baby_arrange_id = @p0", ba));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from integra where baby_id = @p0", id)));
+            // two lessons taken before today against one past lesson leaves -1: a tick on the course is refused as at none left
+            foreach (string log in new[] { NewId(), NewId() })
+                Db.Exec("insert into hour_log(id,baby_arrange_id,curricula_table_id,signtime) select @p0,b.id,t.id,now() - interval 1 day from curricula_table t join baby_arrange b on b.arrange_id = t.arrange_id where b.id = @p1 and t.arrangedate < curdate()", log, ba);
+            Ui.Sta(() => shown = Run(new SlotCard(), new Dictionary<string, Action<Form>>
+            {
+                { "SlotCard", f => { LookUpCard(f, sn); Ui.Click(f, "button1_Click"); f.Close(); } },
+                { "BabySign", f =>
+                    {
+                        CheckedListBox list = Ui.Get<CheckedListBox>(f, "checkedListBoxSignCurriculas");
+                        Ui.Loaded(f);
+                        list.SetItemChecked(0, true);
+                        list.SelectedIndex = 0;
+                        Assert.False(list.GetItemChecked(0));
+                        f.Close();
+                    } },
+            }));
+            Shown(shown, "该课程剩余课时为0");
             DeleteArrange(ba);
             DeleteBaby(id);
         }
