@@ -13,7 +13,7 @@ using Xunit;
 
 namespace EarlyEducationMaster.Tests
 {
-    /// <summary>Organisations, users, articles, points and questions (issue 8), through their screens.</summary>
+    /// <summary>Organisations, users, articles, points and questions, through their screens.</summary>
     public class AdminTests
     {
         /// <summary>A fresh id starting with a letter, so that "1" + NewId() is an id such as 1t…, which a numeric compare with 1 would take for 1.</summary>

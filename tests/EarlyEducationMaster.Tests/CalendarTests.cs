@@ -16,7 +16,7 @@ using Xunit;
 namespace EarlyEducationMaster.Tests
 {
     /// <summary>
-    /// Issue 6: activities, to-dos, timetables, arrangements and classrooms, driven through the screens as the
+    /// Activities, to-dos, timetables, arrangements and classrooms, driven through the screens as the
     /// main window's calendars, NavigationFrom4 and the menu open them.
     /// </summary>
     public class CalendarTests

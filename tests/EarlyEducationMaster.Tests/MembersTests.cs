@@ -15,7 +15,7 @@ using Xunit;
 
 namespace EarlyEducationMaster.Tests
 {
-    /// <summary>Issue 5: members, cards and customers, through the screens as the menu opens them.</summary>
+    /// <summary>Members, cards and customers, through the screens as the menu opens them.</summary>
     public class MembersTests
     {
         public MembersTests()

@@ -51,7 +51,7 @@ namespace EarlyEducationMaster.Tests
     }
 
     /// <summary>
-    /// Issue 7: reminders, templates, SMS, groups, age mails and AutoSendClass. What the SMS gateway and SMTP stand-ins
+    /// Reminders, templates, SMS, groups, age mails and AutoSendClass. What the SMS gateway and SMTP stand-ins
     /// record is read from their sms.log and mail.log.
     /// Every row a test adds carries its own tag and is removed afterwards; the login state is put back.
     /// </summary>
