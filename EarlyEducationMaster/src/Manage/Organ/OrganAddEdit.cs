@@ -49,7 +49,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
         /// This stays null when the parameterless constructor is used. The refresh call in SaveData
         /// then throws, and that exception is swallowed there.
         /// </summary>
-        OrganManage.LoadDataGridViewOrganHandler _loadDataGridRefundHandler;
+        OrganManage.LoadDataGridViewOrganHandler _loadDataGridOrganHandler;
 
 
         protected override void Dispose(bool disposing)
@@ -378,10 +378,10 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             InitializeComponent();
         }
 
-        public OrganAddEdit(OrganManage.LoadDataGridViewOrganHandler loadDataGridRefundHandler)
+        public OrganAddEdit(OrganManage.LoadDataGridViewOrganHandler loadDataGridOrganHandler)
         {
             InitializeComponent();
-            _loadDataGridRefundHandler = loadDataGridRefundHandler;
+            _loadDataGridOrganHandler = loadDataGridOrganHandler;
         }
 
         protected override void buttonSubmit_Click(object sender, EventArgs e)
@@ -443,7 +443,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
             if (_organ != null)
             {
                 isAdd = false;
-                unpackRefund(_organ);
+                unpackOrgan(_organ);
             }
             else
             {
@@ -555,41 +555,41 @@ namespace EarlyEducationMaster.Com.Manage.Organ
         /// 拆包
         /// </summary>
         /// <param name="ch"></param>
-        private void unpackRefund(organ ch)
+        private void unpackOrgan(organ organ)
         {
-            textBoxOrganCode.Text = ch.code;
-            textBoxOrganName.Text = ch.name;
-            textBoxBrand.Text = ch.brand;
-            textBoxRegisterName.Text = ch.registerName;
-            textBoxJuridicalPerson.Text = ch.juridicalPerson;
+            textBoxOrganCode.Text = organ.code;
+            textBoxOrganName.Text = organ.name;
+            textBoxBrand.Text = organ.brand;
+            textBoxRegisterName.Text = organ.registerName;
+            textBoxJuridicalPerson.Text = organ.juridicalPerson;
             // NumericUpDown throws ArgumentOutOfRangeException for values outside 0 to 100000.
             // DateTimePicker does the same outside its MinDate and MaxDate.
-            numericUpDownPersonnel.Value = ch.personnel;
-            dateTimePickerOpendate.Value = ch.opendate;
-            textBoxWeb.Text = ch.web;
-            textBoxAddress.Text = ch.address;
+            numericUpDownPersonnel.Value = organ.personnel;
+            dateTimePickerOpendate.Value = organ.opendate;
+            textBoxWeb.Text = organ.web;
+            textBoxAddress.Text = organ.address;
         }
 
         /// <summary>
         /// 打包
         /// </summary>
         /// <param name="ch"></param>
-        private void packRefund(organ ch)
+        private void packOrgan(organ organ)
         {
-            ch.code = textBoxOrganCode.Text;
-            ch.name = textBoxOrganName.Text;
-            ch.brand = textBoxBrand.Text;
-            ch.registerName = textBoxRegisterName.Text;
-            ch.juridicalPerson = textBoxJuridicalPerson.Text;
+            organ.code = textBoxOrganCode.Text;
+            organ.name = textBoxOrganName.Text;
+            organ.brand = textBoxBrand.Text;
+            organ.registerName = textBoxRegisterName.Text;
+            organ.juridicalPerson = textBoxJuridicalPerson.Text;
             // The control caps the value at 100000, so it fits an int.
-            ch.personnel = int.Parse(numericUpDownPersonnel.Value.ToString());
-            ch.opendate = dateTimePickerOpendate.Value;
-            ch.web = textBoxWeb.Text;
-            ch.address = textBoxAddress.Text;
+            organ.personnel = int.Parse(numericUpDownPersonnel.Value.ToString());
+            organ.opendate = dateTimePickerOpendate.Value;
+            organ.web = textBoxWeb.Text;
+            organ.address = textBoxAddress.Text;
             // Server time is written as createdate only when adding, so edits keep the stored value.
             if (_organ == null)
             {
-                ch.createdate = SystemTimer.GetServerDateTimer();
+                organ.createdate = SystemTimer.GetServerDateTimer();
             }
         }
 
@@ -622,7 +622,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
                 if (_organ != null)
                 {
                     // The caller's own organ object is changed in place before Update.
-                    packRefund(_organ);
+                    packOrgan(_organ);
                     organ_bll.Update(_organ);
                 }
                 else
@@ -630,7 +630,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
                     organ newOrgan = new organ();
                     // The "N" format gives 32 hex digits with no hyphens.
                     newOrgan.id = Guid.NewGuid().ToString("N");
-                    packRefund(newOrgan);
+                    packOrgan(newOrgan);
                     organ_bll.Add(newOrgan);
                 }
 
@@ -638,7 +638,7 @@ namespace EarlyEducationMaster.Com.Manage.Organ
                 // record is saved.
                 try
                 {
-                    this._loadDataGridRefundHandler();
+                    this._loadDataGridOrganHandler();
                 }
                 catch (Exception) { }
 
