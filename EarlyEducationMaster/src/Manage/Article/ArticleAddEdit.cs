@@ -130,7 +130,7 @@ namespace EarlyEducationMaster.Com.Manage.Article
             worker.ActionT(() =>
                 {
                     channelList = channel_bll.GetModeBeanlList("");
-                }, new LoadDataDeleage(BindDataToComBox));
+                }, new LoadDataDelegate(BindDataToComBox));
         }
         public void BindDataToComBox()
         {
@@ -325,6 +325,6 @@ namespace EarlyEducationMaster.Com.Manage.Article
 
         #endregion
 
-        private delegate void LoadDataDeleage();
+        private delegate void LoadDataDelegate();
     }
 }

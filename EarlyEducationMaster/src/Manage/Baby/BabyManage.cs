@@ -396,7 +396,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             {
                 // No count check here; this relies on the button being enabled only when exactly
                 // one member is selected.
-                new Com.Manage.Custom.PerformanceEdit().ShowCurriculaAddEditDialog(this, selectModels[0]);
+                new Com.Manage.Custom.PerformanceEdit().ShowPerformanceEditDialog(this, selectModels[0]);
             }
         }
 

@@ -155,9 +155,9 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
 
                 if (bindingcards.Count > 0)
                 {
-                    // Invoke runs ButtonDeleage on the thread that owns the form's handle, because
+                    // Invoke runs ShowMemberActions on the thread that owns the form's handle, because
                     // this method is started through worker.ActionT.
-                    this.Invoke(new DataButtonDeleage(ButtonDeleage));
+                    this.Invoke(new DataButtonDelegate(ShowMemberActions));
 
                     //获取会员信息
                     bindingcard card = bindingcards[0];
@@ -182,9 +182,9 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
             pbLoading.Visible = false;
         }
 
-        private delegate void DataButtonDeleage();
+        private delegate void DataButtonDelegate();
 
-        public void ButtonDeleage()
+        public void ShowMemberActions()
         {
             buttonSubmit.Visible = false;
             buttonSign.Visible = true;
@@ -229,12 +229,12 @@ namespace EarlyEducationMaster.Com.Manage.BindingCard
 
             pictureBoxBabyHead.BackgroundImage = GetImageHead(baby.HeadName);
 
-            // ButtonDeleage1 disables the card box and submit, so the shown member stays fixed;
+            // ShowMemberActionsAndLockCardEntry disables the card box and submit, so the shown member stays fixed;
             // ValidateError enables them again.
-            this.Invoke(new DataButtonDeleage(ButtonDeleage1));
+            this.Invoke(new DataButtonDelegate(ShowMemberActionsAndLockCardEntry));
         }
 
-        public void ButtonDeleage1()
+        public void ShowMemberActionsAndLockCardEntry()
         {
             buttonDefray.Visible = true;
             buttonSign.Visible = true;

@@ -54,7 +54,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             {
                 this.LoadRulesData();
             },
-                new LoadViewDeleage(this.BindView));
+                new LoadViewDelegate(this.BindView));
         }
          
          
@@ -78,7 +78,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                 {
                     this.LoadRulesData();
                 },
-                 new LoadViewDeleage(this.BindView));
+                 new LoadViewDelegate(this.BindView));
                 new MsgBox().Show(this, "课程时间保存成功！", "Ok", "success");
             }
             
@@ -144,7 +144,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                     {
                         this.LoadRulesData();
                     },
-                new LoadViewDeleage(this.BindView));
+                new LoadViewDelegate(this.BindView));
                 }
             }
             else
@@ -169,7 +169,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                     {
                         this.LoadRulesData();
                     },
-                new LoadViewDeleage(this.BindView));
+                new LoadViewDelegate(this.BindView));
                 }
 
             }
@@ -754,6 +754,6 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
 
         }
 
-        private delegate void LoadViewDeleage();
+        private delegate void LoadViewDelegate();
     }
 }

@@ -54,7 +54,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         /// </summary>
         /// <param name="parent">父窗体</param>
         /// <param name="customId">客户ID</param>
-        public void ShowObjectAddEditDialog2(IWin32Window parent, string customId)
+        public void ShowObjectAddEditDialog(IWin32Window parent, string customId)
         {
             custom_bll = new BLL.Entity.custom();
             foreach (dict_code_item item in new BLL.Entity.dict_code_item().GetCodeItemByCodeName("FamilyRelation"))

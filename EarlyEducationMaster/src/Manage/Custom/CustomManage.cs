@@ -49,7 +49,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         {
             if (ValidatorFormOpen.isOpenForm("CustomAddEdit"))
             {
-                new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog2(this, "-1");
+                new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog(this, "-1");
             }
         }
 
@@ -58,7 +58,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             CustomBeam model = SelectedCustom();
             if (model != null && ValidatorFormOpen.isOpenForm("CustomAddEdit"))
             {
-                new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog2(this, model.id);
+                new CustomAddEdit(new WorkRecordsManager.LoadDataGridViewHandler(this.LoadAllDataGridViewData)).ShowObjectAddEditDialog(this, model.id);
             }
         }
 
@@ -87,7 +87,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
             CustomBeam model = SelectedCustom();
             if (model != null && ValidatorFormOpen.isOpenForm("VisitEdit"))
             {
-                new VisitEdit().ShowCurriculaAddEditDialog(this, model);
+                new VisitEdit().ShowVisitEditDialog(this, model);
             }
         }
 

@@ -215,7 +215,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         /// <summary>
         /// 用于打开对话框
         /// </summary>
-        public void ShowCurriculaAddEditDialog(IWin32Window parent, baby baby)
+        public void ShowPerformanceEditDialog(IWin32Window parent, baby baby)
         {
             // Open the dialog through this method. The BLL objects and the customer data are set
             // up only here, before SetObjectData uses them.

@@ -125,7 +125,7 @@ namespace EarlyEducationMaster.Com.Manage.Custom
         /// <summary>
         /// 对外显示界面，获取父窗体
         /// </summary>
-        public void ShowCurriculaAddEditDialog(IWin32Window parent, Model.Bean.CustomBeam custom)
+        public void ShowVisitEditDialog(IWin32Window parent, Model.Bean.CustomBeam custom)
         {
             // Every field is set up here, so the dialog must be opened through this method.
             // Otherwise SaveData, AddVisit and DeleteVisit would hit null fields.

@@ -20,7 +20,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         //编辑的提醒
         private Model.Entity.automatic_age_remind _model;
         //保存后刷新列表
-        private EmailAutomaticReminders.BindDataDeleage _bindData;
+        private EmailAutomaticReminders.BindDataDelegate _bindData;
 
         private Label label1;
         private NumericUpDown numericAgeUp;
@@ -33,7 +33,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         #endregion
 
         #region 构造器
-        public AutomaticRemindersAdd(bool isAdd, Model.Entity.automatic_age_remind model, EmailAutomaticReminders.BindDataDeleage bindData)
+        public AutomaticRemindersAdd(bool isAdd, Model.Entity.automatic_age_remind model, EmailAutomaticReminders.BindDataDelegate bindData)
         {
             InitializeComponent();
             automatic_age_remind_bll = new BLL.Entity.automatic_age_remind();

@@ -58,14 +58,14 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         {
             isAdd = true;
             // LoadData is passed in so the child form can refresh this list after saving.
-            AutomaticRemindersAdd child = new AutomaticRemindersAdd(isAdd, model, new BindDataDeleage(LoadData));
+            AutomaticRemindersAdd child = new AutomaticRemindersAdd(isAdd, model, new BindDataDelegate(LoadData));
             child.ShowDialog();
         }
         //编辑事件
         private void linkLabelupdate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             isAdd = false;
-            AutomaticRemindersAdd child = new AutomaticRemindersAdd(isAdd, model, new BindDataDeleage(LoadData));
+            AutomaticRemindersAdd child = new AutomaticRemindersAdd(isAdd, model, new BindDataDelegate(LoadData));
             child.ShowDialog();
         }
 
@@ -159,7 +159,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
             worker.ActionT(() =>
             {
                 list_aar = new BindingList<Model.Entity.automatic_age_remind>(automatic_age_remind_bll.GetList(""));
-            }, new BindDataDeleage(BindDataToGridView));
+            }, new BindDataDelegate(BindDataToGridView));
         }
       //给数据表格绑定数据源
         public void BindDataToGridView()
@@ -170,6 +170,6 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         /// <summary>
         /// This delegate type is shared with the child form's constructor and the worker callback.
         /// </summary>
-        public delegate void BindDataDeleage();
+        public delegate void BindDataDelegate();
     }
 }

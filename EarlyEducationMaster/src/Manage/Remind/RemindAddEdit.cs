@@ -119,7 +119,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
             if (Common.ValidatorForm.ValidatorFormOpen.isOpenForm("RemindContent"))
             {
                 RemindContent remindContent = new RemindContent("2");
-                remindContent.ShowRemindContentDialog2(this);
+                remindContent.ShowRemindContentDialog(this);
             }
         }
 

@@ -49,7 +49,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
         /// 显示模板窗口
         /// </summary>
         /// <param name="owner">父窗口，保存后刷新其模板列表</param>
-        public void ShowRemindContentDialog2(IWin32Window owner)
+        public void ShowRemindContentDialog(IWin32Window owner)
         {
             this.LoadData();
             this.Show(owner);

@@ -22,7 +22,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 	/// </summary>
 	public class SmsPlatform : EditParentForm
 	{
-		private delegate void LoadDataDeleage();
+		private delegate void LoadDataDelegate();
 		private WorkerHelper worker = new WorkerHelper();
 		private BLL.Entity.baby baby_bll;
 		private BLL.Entity.message message_bll;
@@ -67,7 +67,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 			{
 				// The "1" here matches the type = '1' filter that LoadMessageContent uses for
 				// templates.
-				new RemindContent("1").ShowRemindContentDialog2(this);
+				new RemindContent("1").ShowRemindContentDialog(this);
 			}
 		}
 		private void buttonSendMail_Click(object sender, EventArgs e)
@@ -120,7 +120,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 				// template edits does not duplicate items. The items are added in
 				// BindDataToComBox, which runs after this action.
 				this.remindContents = this.remind_content_bll.GetModelList(" type = '1'");
-			}, new SmsPlatform.LoadDataDeleage(this.BindDataToComBox));
+			}, new SmsPlatform.LoadDataDelegate(this.BindDataToComBox));
 		}
 		public void BindDataToComBox()
 		{

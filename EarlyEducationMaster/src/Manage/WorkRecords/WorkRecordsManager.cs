@@ -594,7 +594,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             }
             // Passes DelegateDataBindCustomList so the grid reloads after editing. That reload is
             // unfiltered, so any active search is dropped.
-            new CustomAddEdit(new LoadDataGridViewHandler(this.DelegateDataBindCustomList)).ShowObjectAddEditDialog2(this, this.currentlyId);
+            new CustomAddEdit(new LoadDataGridViewHandler(this.DelegateDataBindCustomList)).ShowObjectAddEditDialog(this, this.currentlyId);
         }
 
         private void DelegateDataBindCustomList()
@@ -1262,7 +1262,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
         {
             if (ValidatorForm.ValidatorFormOpen.isOpenForm("RemindContent"))
             {
-                new RemindContent().ShowRemindContentDialog2(this);
+                new RemindContent().ShowRemindContentDialog(this);
             }
         }
 
