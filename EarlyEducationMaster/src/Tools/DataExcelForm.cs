@@ -310,7 +310,7 @@ namespace EarlyEducationMaster.Com.Tools
                 if (!string.IsNullOrEmpty(this.myTextBoxPath.Text.Trim()))
                 {
                     DataTable dt = new DataTable();
-                    dt = ExeclHelper.ExcelToDataTable(this.myTextBoxPath.Text.Trim());
+                    dt = ExcelHelper.ExcelToDataTable(this.myTextBoxPath.Text.Trim());
                     int count = dt.Rows.Count;
                     // count includes the four rows skipped by the loaders. A sheet with only those
                     // rows passes this check and ends at the empty-list message.

@@ -656,7 +656,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
         private void toolStripButtonDerive_Click(object sender, EventArgs e)
         {
             // Exports only the rows bound on the current page.
-            ExeclHelper.DataGridViewToExcel(dataGridViewDatas, tempProgressBar, "会员信息表");
+            ExcelHelper.DataGridViewToExcel(dataGridViewDatas, tempProgressBar, "会员信息表");
         }
         /// <summary>
         /// Exports every loaded member, not just the visible page, by binding listBabys to a copy
@@ -679,7 +679,7 @@ namespace EarlyEducationMaster.Com.Manage.Baby
             dataGridView1.AllowUserToDeleteRows = false;
             dataGridView1.AllowUserToResizeRows = false;
             dataGridView1.DataSource = dbbsTongHang;
-            ExeclHelper.DataGridViewToExcel(dataGridView1, tempProgressBar, "客户信息表");
+            ExcelHelper.DataGridViewToExcel(dataGridView1, tempProgressBar, "客户信息表");
             dataGridView1.Visible = false;
         }
         /// <summary>

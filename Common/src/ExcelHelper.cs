@@ -10,7 +10,7 @@ namespace Common
     /// <summary>
     /// Excel（.xls）导入导出
     /// </summary>
-    public class ExeclHelper
+    public class ExcelHelper
     {
         /// <summary>
         /// 读取第一个工作表：第一行为列名，以下各行为数据（数字单元格为数值文本，日期为序列数）
