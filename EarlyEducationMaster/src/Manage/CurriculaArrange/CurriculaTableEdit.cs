@@ -842,7 +842,7 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
             // 
             // panelButton2
             // 
-            this.panelButton2.Location = new System.Drawing.Point(WM_SYSCOMMAND, 4);
+            this.panelButton2.Location = new System.Drawing.Point(274, 4);
             // 
             // buttonSubmit
             // 

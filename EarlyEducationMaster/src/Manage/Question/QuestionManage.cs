@@ -556,9 +556,9 @@ namespace EarlyEducationMaster.Com.Manage.Question
        
         private void myTextBoxSearchValue_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is Enter, which runs the same search as the search button. 27 is Escape, which
+            // Enter runs the same search as the search button. Escape
             // only empties the box and does not reload.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 if ((this.myTextBoxSearchValue.Text.Trim() != null) || (this.myTextBoxSearchValue.Text.Trim() != ""))
                 {
@@ -572,7 +572,7 @@ namespace EarlyEducationMaster.Com.Manage.Question
                     this.UpdateEditDeleteButtonStatus();
                 }
             }
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 if ((this.myTextBoxSearchValue.Text.Trim() != null) || (this.myTextBoxSearchValue.Text.Trim() != ""))
                 {

@@ -338,17 +338,17 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
         private bool CheckTimeFormat(int hour, int minute)
         {
             bool flag = true;
-            if (hour > 0x18)
+            if (hour > 24)
             {
                 new MsgBox().Show(this, "不能大于24小时！", "Ok", "warning");
                 return false;
             }
-            if ((hour == 0x18) && (minute > 0))
+            if ((hour == 24) && (minute > 0))
             {
                 new MsgBox().Show(this, "不能大于24小时！", "Ok", "warning");
                 return false;
             }
-            if (minute > 0x3b)
+            if (minute > 59)
             {
                 new MsgBox().Show(this, "不能大于59分钟！", "Ok", "warning");
                 flag = false;
@@ -1404,8 +1404,8 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
 
         private void txtName_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 13 is Enter. It runs the same filter as the search button.
-            if (e.KeyValue == 13)
+            // Enter runs the same filter as the search button.
+            if (e.KeyCode == Keys.Enter)
             {
                 if ((this.txtName.Text.Trim() != null) || (this.txtName.Text.Trim() != ""))
                 {
@@ -1425,8 +1425,8 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                     }
                 }
             }
-            // KeyValue 0x1b is Escape. It only empties the name box and does not reload the list.
-            if (e.KeyValue == 0x1b)
+            // Escape only empties the name box and does not reload the list.
+            if (e.KeyCode == Keys.Escape)
             {
                 if ((this.txtName.Text.Trim() != null) || (this.txtName.Text.Trim() != ""))
                 {
