@@ -135,15 +135,8 @@ namespace DAL.MySql.Entity
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from family ");
-            strSql.Append(" where id in (");
             DbBase dbHelperSQL = DalAction.GetHelper();
-            string[] ids = idlist.Split(',');
-            for (int i = 0; i < ids.Length; i++)
-            {
-                strSql.Append(i > 0 ? ",@id" + i : "@id" + i);
-                dbHelperSQL.AddParameters("@id" + i, ids[i].Trim().Trim('\'', '"'), DbType.String, 50);
-            }
-            strSql.Append(")  ");
+            strSql.Append(" where id in (" + dbHelperSQL.AddInParameters(idlist) + ")  ");
             int rows = dbHelperSQL.ExecuteSql(strSql.ToString());
             return rows > 0;
         }

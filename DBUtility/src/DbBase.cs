@@ -37,14 +37,14 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// 把逗号分隔的 id 列表（id 可带单引号）逐个加为参数，返回 in (...) 中的参数名列表
+        /// 把逗号分隔的 id 列表（id 可带单引号或双引号）逐个加为参数，返回 in (...) 中的参数名列表
         /// </summary>
         public string AddInParameters(string idlist)
         {
             string[] names = idlist.Split(',');
             for (int i = 0; i < names.Length; i++)
             {
-                AddParameters("@id" + i, names[i].Trim().Trim('\''), DbType.String);
+                AddParameters("@id" + i, names[i].Trim().Trim('\'', '"'), DbType.String);
                 names[i] = "@id" + i;
             }
             return string.Join(",", names);
