@@ -54,37 +54,37 @@ namespace EarlyEducationMaster.Com.Manage.AffairPlan
         /// </summary>
         private Model.Entity.affair_plan CheckData()
         {
-            bool flag = true;
+            bool valid = true;
             Model.Entity.affair_plan affair_plan = null;
-            string str = this.myTextBoxTitle.Text;
-            string str2 = this.myTextBoxContent.Text;
-            DateTime value = this.dateTimePickerBeginTime.Value;
-            DateTime time2 = this.dateTimePickerEndTime.Value;
-            if (!Validator.checkRequired(str))
+            string title = this.myTextBoxTitle.Text;
+            string content = this.myTextBoxContent.Text;
+            DateTime beginTime = this.dateTimePickerBeginTime.Value;
+            DateTime endTime = this.dateTimePickerEndTime.Value;
+            if (!Validator.checkRequired(title))
             {
                 new MsgBox().Show(this, "待办标题名称不能为空！", "Ok", "warning");
                 this.myTextBoxTitle.Focus();
-                flag = false;
+                valid = false;
             }
-            else if (StringPlus.GetStrLength(str) > 150)
+            else if (StringPlus.GetStrLength(title) > 150)
             {
                 new MsgBox().Show(this, "待办标题长度过长！", "Ok", "warning");
                 this.myTextBoxTitle.Focus();
-                flag = false;
+                valid = false;
             }
-            else if (DateTime.Compare(value, time2) > 0)
+            else if (DateTime.Compare(beginTime, endTime) > 0)
             {
                 new MsgBox().Show(this, "结束时间不能早于开始时间！", "Ok", "warning");
                 this.dateTimePickerBeginTime.Focus();
-                flag = false;
+                valid = false;
             }
-            else if (StringPlus.GetStrLength(str2) > 500)
+            else if (StringPlus.GetStrLength(content) > 500)
             {
                 new MsgBox().Show(this, "待办内容长度过长！", "Ok", "warning");
                 this.myTextBoxContent.Focus();
-                flag = false;
+                valid = false;
             }
-            if (flag)
+            if (valid)
             {
                 if (this.isAdd)
                 {
@@ -102,10 +102,10 @@ namespace EarlyEducationMaster.Com.Manage.AffairPlan
                     // after every check has passed.
                     affair_plan = this._obj;
                 }
-                affair_plan.title = str;
-                affair_plan.content = str2;
-                affair_plan.begin_time = value;
-                affair_plan.end_time = time2;
+                affair_plan.title = title;
+                affair_plan.content = content;
+                affair_plan.begin_time = beginTime;
+                affair_plan.end_time = endTime;
             }
             return affair_plan;
         }
