@@ -149,68 +149,67 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 		}
 		private void SendMessage()
 		{
-			bool flag = true;
-			string text = this.txtPhone.Text;
+			bool valid = true;
+			string recipients = this.txtPhone.Text;
 			string content = this.htmlEditorSmsContent.Text;
-			if (!Validator.checkRequired(text))
+			if (!Validator.checkRequired(recipients))
 			{
 				new MsgBox().Show(this, "收信用户不能为空！", "Ok", "warning");
 				this.txtPhone.Focus();
-				flag = false;
+				valid = false;
 			}
 			else
 			{
-				// Only the phone part of each entry is validated. GetMessages strips the names
+				// Only the phone part of each entry is validated. GetPhones strips the names
 				// first.
-				if (!this.ValidatorPhones(this.GetMessages(text)))
+				if (!this.ValidatorPhones(this.GetPhones(recipients)))
 				{
 					new MsgBox().Show(this, "收信用户格式不正确，请仔细检查！", "Ok", "warning");
 					this.txtPhone.Focus();
-					flag = false;
+					valid = false;
 				}
 			}
-			if (flag)
+			if (valid)
 			{
-				bool flag2 = false;
+				bool sent = false;
 				// Administrators are refused before the message switch is checked. Every outcome
 				// dialog closes the form once it is confirmed.
 				if (!LoginInfo.loginUser.Is_system)
 				{
 					if (LoginInfo.deployInfo.open_message)
 					{
-						string str = string.Empty;
-						if (Validator.checkRequired(text))
+						string failures = string.Empty;
+						if (Validator.checkRequired(recipients))
 						{
-							string[] array = text.Split(new char[]
+							string[] array = recipients.Split(new char[]
 							{
 								';'
 							});
 							if (array != null && array.Length > 0)
 							{
-								string[] array2 = array;
-								for (int i = 0; i < array2.Length; i++)
+								for (int i = 0; i < array.Length; i++)
 								{
-									string text2 = array2[i];
+									string entry = array[i];
 									// The phone is everything after the first '<', with all brackets
 									// removed, so "Tom<123>" gives "123" and a bare "123" stays "123".
-									if (Validator.checkRequired(text2))
+									if (Validator.checkRequired(entry))
 									{
-										int num = text2.IndexOf("<") + 1;
-										string phone = text2.Substring(num);
+										int num = entry.IndexOf("<") + 1;
+										string phone = entry.Substring(num);
 										phone = phone.Replace("<", "").Replace(">", "");
-										string str2 = string.Empty;
-										flag2 = this.message_bll.SendMessage(phone, content, out str2);
-										if (!flag2)
+										string error = string.Empty;
+										sent = this.message_bll.SendMessage(phone, content, out error);
+										if (!sent)
 										{
-											// Failures are gathered here, and an empty str means
-											// no send failed. flag2 keeps only the last result.
-											str = str + "[" + text2 + "]" + str2 + ";";
+											// Failures are gathered in failures, and an empty one means
+											// no send failed. sent keeps only the last result.
+											failures = failures + "[" + entry + "]" + error + ";";
 										}
 									}
 								}
 							}
 						}
-						if (string.IsNullOrEmpty(str))
+						if (string.IsNullOrEmpty(failures))
 						{
 							if (new MsgBox().Show(this, "短信发送成功！", "Ok", "success"))
 							{
@@ -219,7 +218,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 						}
 						else
 						{
-							if (new MsgBox().Show(this, "下列用户短信发送失败:\n" + str, "Ok", MsgBoxType.error.ToString()))
+							if (new MsgBox().Show(this, "下列用户短信发送失败:\n" + failures, "Ok", MsgBoxType.error.ToString()))
 							{
 								this.Close();
 							}
@@ -242,7 +241,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 				}
 			}
 		}
-		private string GetMessages(string to)
+		private string GetPhones(string to)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			if (Validator.checkRequired(to))
@@ -253,26 +252,25 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 				});
 				if (array != null && array.Length > 0)
 				{
-					string text = "";
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					string phone = "";
+					for (int i = 0; i < array.Length; i++)
 					{
-						string str = array2[i];
-						if (Validator.checkRequired(str))
+						string entry = array[i];
+						if (Validator.checkRequired(entry))
 						{
-							if (str.IndexOf("<") > -1 && str.IndexOf(">") > -1)
+							if (entry.IndexOf("<") > -1 && entry.IndexOf(">") > -1)
 							{
-								int num = str.IndexOf("<") + 1;
-								text = str.Substring(num);
-								text = text.Replace("<", "").Replace(">", "");
+								int num = entry.IndexOf("<") + 1;
+								phone = entry.Substring(num);
+								phone = phone.Replace("<", "").Replace(">", "");
 								// Each phone ends with '|', so "A<1>;B<2>;" gives "1|2|". Entries
 								// without brackets are passed through as typed.
-								stringBuilder.Append(text).Append("|");
-								text = "";
+								stringBuilder.Append(phone).Append("|");
+								phone = "";
 							}
 							else
 							{
-								stringBuilder.Append(str).Append("|");
+								stringBuilder.Append(entry).Append("|");
 							}
 						}
 					}
@@ -293,10 +291,9 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 				{
 					'|'
 				});
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					string text = array2[i];
+					string text = array[i];
 					if (Validator.checkRequired(text) && !Validator.checkMobilePhone(text))
 					{
 						result = false;
