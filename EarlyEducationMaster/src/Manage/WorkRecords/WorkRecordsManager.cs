@@ -99,32 +99,32 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
 
         public string AddContent()
         {
-            string str = this.txtTile.Text;
-            string str2 = this.txtContent.Text;
+            string title = this.txtTile.Text;
+            string content = this.txtContent.Text;
             // This limit of 70 is stricter than the 200 checked in CheckInputData. Content of 71
             // to 200 units passes that check and is stopped here, which makes CheckInputData
             // return null.
-            if (StringPlus.GetStrLength(str2) > 70)
+            if (StringPlus.GetStrLength(content) > 70)
             {
                 new MsgBox().Show(this, "短信内容长度不能超过70个字符！", "Ok", "warning");
                 return string.Empty;
             }
-            if (this.CheckTitle(str))
+            if (this.CheckTitle(title))
             {
-                string text = "内容[name]已存在，是否覆盖？".Replace("[name]", " " + str + " ");
-                if (new MsgBox().Show(this, text, "OkCancel", "question"))
+                string question = "内容[name]已存在，是否覆盖？".Replace("[name]", " " + title + " ");
+                if (new MsgBox().Show(this, question, "OkCancel", "question"))
                 {
-                    this.remind_content_bll.DeleteByTile(str);
+                    this.remind_content_bll.DeleteByTile(title);
                 }
             }
             Model.Entity.remind_content model = new Model.Entity.remind_content();
             // Format "N" gives 32 hex digits with no hyphens.
             model.id = Guid.NewGuid().ToString("N");
-            model.title = str;
+            model.title = title;
             // Type "2" is the filter LoadRemindContent uses, so content saved here is listed in
             // comboBoxContent on the next load.
             model.type = "2";
-            model.content = str2;
+            model.content = content;
             model.Organ_id = LoginInfo.loginUser.organ_id;
             if (this.remind_content_bll.Add(model))
             {
@@ -181,31 +181,31 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             bool flag = true;
             Model.Entity.remind remind = null;
             string title = string.Empty;
-            string text = this.txtContent.Text;
-            string str3 = "";
-            string str5 = "";
-            string str6 = string.Empty;
-            string theme = string.Empty;
+            string content = this.txtContent.Text;
+            string timeCode = "";
+            string contentId = "";
+            string type = string.Empty;
+            string cycleDay = string.Empty;
             // The Value of a time entry is the RemindTime code value that GetModelByCodeValue
             // resolves further down.
             ListItem selectedItem = this.comboBoxTime.SelectedItem as ListItem;
             if (selectedItem != null)
             {
-                str3 = selectedItem.Value.ToString();
+                timeCode = selectedItem.Value.ToString();
             }
-            ListItem item2 = this.comboBoxContent.SelectedItem as ListItem;
+            ListItem contentItem = this.comboBoxContent.SelectedItem as ListItem;
             // Checking Text skips the blank first entry, whose Text is empty.
-            if ((item2 != null) && Validator.checkRequired(item2.Text))
+            if ((contentItem != null) && Validator.checkRequired(contentItem.Text))
             {
-                str5 = item2.Value.ToString();
+                contentId = contentItem.Value.ToString();
             }
             title = this.txtTile.Text.Trim().ToString();
             DateTime begintime = this.dateTimePickerBegin.Value;
             DateTime endtime = this.dateTimePickerEnd.Value;
-            ListItem item3 = this.comboBoxCycle.SelectedItem as ListItem;
-            if ((item3 != null) && Validator.checkRequired(item3.Text))
+            ListItem cycleItem = this.comboBoxCycle.SelectedItem as ListItem;
+            if ((cycleItem != null) && Validator.checkRequired(cycleItem.Text))
             {
-                theme = item3.Value.ToString();
+                cycleDay = cycleItem.Value.ToString();
             }
             else
             {
@@ -234,36 +234,36 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 this.dateTimePickerBegin.Focus();
                 return null;
             }
-            if ((endtime.Date < begintime.Date) && !Validator.checkRequired(theme))
+            if ((endtime.Date < begintime.Date) && !Validator.checkRequired(cycleDay))
             {
                 new MsgBox().Show(this, "截止日期不能小于开始日期！", "Ok", "warning");
                 this.dateTimePickerEnd.Focus();
                 return null;
             }
-            if (!Validator.checkRequired(str3))
+            if (!Validator.checkRequired(timeCode))
             {
                 new MsgBox().Show(this, "提醒时间不能为空！", "Ok", "warning");
                 return null;
             }
-            if (!Validator.checkRequired(text) && !Validator.checkRequired(str5))
+            if (!Validator.checkRequired(content) && !Validator.checkRequired(contentId))
             {
                 new MsgBox().Show(this, "请选择提醒内容或模版中的任意一项不能为空！", "Ok", "warning");
                 this.txtContent.Focus();
                 return null;
             }
             // The content may be at most 200 units. AddContent later applies its own limit of 70.
-            if (StringPlus.GetStrLength(text) > 200)
+            if (StringPlus.GetStrLength(content) > 200)
             {
                 new MsgBox().Show(this, "提醒内容长度过长！", "Ok", "warning");
                 this.txtContent.Focus();
                 return null;
             }
-            Model.Entity.dict_code_item modelByCodeValue = this.code_item_bll.GetModelByCodeValue("RemindTime", str3);
+            Model.Entity.dict_code_item modelByCodeValue = this.code_item_bll.GetModelByCodeValue("RemindTime", timeCode);
             // The reminder moment is the begin day's date part plus the RemindTime item's name.
             // With name "08:30" it is that day at 08:30, so the name must parse as a time of day
             // or DateTime.Parse throws.
-            DateTime time3 = DateTime.Parse(begintime.ToString("yyyy-MM-dd") + " " + modelByCodeValue.name);
-            if (DateTime.Compare(time3, SystemTimer.GetServerDateTimer()) < 0)
+            DateTime remindAt = DateTime.Parse(begintime.ToString("yyyy-MM-dd") + " " + modelByCodeValue.name);
+            if (DateTime.Compare(remindAt, SystemTimer.GetServerDateTimer()) < 0)
             {
                 new MsgBox().Show(this, "提醒时间不能小于当前时间！", "Ok", "warning");
                 return null;
@@ -273,14 +273,14 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
             // returned and no reminder is built.
             if (flag)
             {
-                if (string.IsNullOrEmpty(str5))
+                if (string.IsNullOrEmpty(contentId))
                 {
                     string createcontentId = this.AddContent();
                     if (string.IsNullOrEmpty(createcontentId))
                     {
                         return null;
                     }
-                    str5 = createcontentId;
+                    contentId = createcontentId;
                 }
                 Model.Entity.user loginUser = LoginInfo.loginUser;
                 remind = new Model.Entity.remind();
@@ -289,23 +289,23 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 remind.updatestatus = true;
                 remind.usestatus = true;
                 remind.circumstance = "1";
-                remind.type = str6;
+                remind.type = type;
                 remind.begindate = begintime;
                 remind.enddate = endtime;
-                remind.time = str3;
+                remind.time = timeCode;
                 // The cycstatus flag and cycleday are set only when a non-blank cycle entry was
                 // picked, as RemindAddEdit sets them.
-                if (Validator.checkRequired(theme))
+                if (Validator.checkRequired(cycleDay))
                 {
                     remind.cycstatus = true;
-                    remind.cycleday = theme;
+                    remind.cycleday = cycleDay;
                 }
                 else
                 {
                     remind.cycstatus = false;
                 }
-                remind.content_id = str5;
-                remind.remark = text;
+                remind.content_id = contentId;
+                remind.remark = content;
                 // Creation time and the date checks all come from the server clock, not from the
                 // local machine.
                 remind.createdate = SystemTimer.GetServerDateTimer();
