@@ -150,7 +150,7 @@ namespace EarlyEducationMaster.Com.Manage.User
             ListItem clickItem = this.listBoxOrgans.SelectedItem as ListItem;
             if (clickItem != null)
             {
-                this.txtOrgans.Text = clickItem.Text.ToString();
+                this.txtOrgans.Text = clickItem.Text;
                 this.txtOrgans.Tag = ((System.Object)clickItem.Value).ToString();
                 this.panelViewOrgans.Visible = false;
             }
@@ -363,13 +363,13 @@ namespace EarlyEducationMaster.Com.Manage.User
                 {
                     if (LoginInfo.organInfo != null)
                     {
-                        if (user_bll.ExistsUserNameOrEmail(this.txtLoginName.Text.ToString(), 0))
+                        if (user_bll.ExistsUserNameOrEmail(this.txtLoginName.Text, 0))
                         {
                             success = false;
                             msgBox.Show(this, "登陆账号已经存在，请重新输入！", "Ok", "warning");
                             this.txtLoginName.Focus();
                         }
-                        else if (user_bll.ExistsUserNameOrEmail(this.txtEmail.Text.ToString(), 1))
+                        else if (user_bll.ExistsUserNameOrEmail(this.txtEmail.Text, 1))
                         {
                             success = false;
                             msgBox.Show(this, "电子邮箱已经被使用，请重新输入！", "Ok", "warning");
@@ -453,11 +453,11 @@ namespace EarlyEducationMaster.Com.Manage.User
             object objpictureBoxBabyHeadTag = this.pictureBoxBabyHead.Tag;
             user.organ_id = this.txtOrgans.Tag.ToString();
             user.HeadName = (objpictureBoxBabyHeadTag == null ? "" : objpictureBoxBabyHeadTag.ToString());
-            user.name = (this.txtName.Text.ToString() == null ? "" : this.txtName.Text.ToString());
-            user.login_name = (this.txtLoginName.Text.ToString() == null ? "" : this.txtLoginName.Text.ToString());
-            user.phone = (this.textBoxPhone.Text.ToString() == null ? "" : this.textBoxPhone.Text.ToString());
-            user.email = (this.txtEmail.Text.ToString() == null ? "" : this.txtEmail.Text.ToString());
-            user.login_password = Encrypt.Encode(this.textBoxPassword.Text.ToString() == null ? "" : this.textBoxPassword.Text.ToString());
+            user.name = this.txtName.Text;
+            user.login_name = this.txtLoginName.Text;
+            user.phone = this.textBoxPhone.Text;
+            user.email = this.txtEmail.Text;
+            user.login_password = Encrypt.Encode(this.textBoxPassword.Text);
             user.is_lock = Convert.ToInt32(this.radIsLock.Checked);
             //新增时是否为是否为大区数据类型
             if (this.isAdd) user.Is_system = false;
