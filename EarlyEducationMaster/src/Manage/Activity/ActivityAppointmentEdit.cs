@@ -39,13 +39,13 @@ namespace EarlyEducationMaster.Com.Manage.Activity
             {
                 linkLabelSelectAll.Text = "取消全选";
                 selectall_type = "1";
-                SetCheckBoxList(true);
+                SetUnsentBabiesChecked(true);
             }
             else
             {
                 linkLabelSelectAll.Text = "全选宝宝";
                 selectall_type = "0";
-                SetCheckBoxList(false);
+                SetUnsentBabiesChecked(false);
             }
         }
 
@@ -182,7 +182,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
 
         private void myTextBoxMessage_TextChanged(object sender, EventArgs e)
         {
-            GetTextLenth();
+            ShowTemplateLength();
         }
 
         private void myTextBoxDay_TextChanged(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
 
         private void myTextBoxSendContent_TextChanged(object sender, EventArgs e)
         {
-            GetTextLenth2();
+            ShowSmsLength();
         }
 
         #region 点击列表记录显示宝宝信息
@@ -265,10 +265,10 @@ namespace EarlyEducationMaster.Com.Manage.Activity
         {
             GetBabyData();
             // Run at load so the counter matches the template text set in the designer.
-            GetTextLenth();
+            ShowTemplateLength();
         }
 
-        private void GetTextLenth()
+        private void ShowTemplateLength()
         {
             int iLenth = myTextBoxMessage.Text.Length;
             // Red above the 60-character limit, green at or below it.
@@ -283,7 +283,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
             }
         }
 
-        private void GetTextLenth2()
+        private void ShowSmsLength()
         {
             int iLenth = myTextBoxSendContent.Text.Length;
             labelMessageLenth2.Text = "短信字数:" + iLenth + "/60";
@@ -301,7 +301,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
         /// 设置预约宝宝
         /// </summary>
         /// <param name="isCheck"></param>
-        private void SetCheckBoxList(bool isCheck)
+        private void SetUnsentBabiesChecked(bool isCheck)
         {
             for (int n = 0; n < checkedListBoxUnSendBaby.Items.Count; n++)
             {
@@ -313,7 +313,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
         /// 设置已预约宝宝
         /// </summary>
         /// <param name="isCheck"></param>
-        private void SetCheckBoxList2(bool isCheck)
+        private void SetSentBabiesChecked(bool isCheck)
         {
             for (int n = 0; n < checkedListBoxSendBaby.Items.Count; n++)
             {
@@ -493,8 +493,8 @@ namespace EarlyEducationMaster.Com.Manage.Activity
         {
             myTextBoxDay.Text = "0";
             myTextBoxMessage.Text = "[宝宝小名]预约有[活动日期][时间段]的[活动名称]，要准时来参加哦。祝您家庭幸福！";
-            SetCheckBoxList(false);
-            SetCheckBoxList2(false);
+            SetUnsentBabiesChecked(false);
+            SetSentBabiesChecked(false);
             SetBabyInfo(false, "");
         }
 
