@@ -244,7 +244,6 @@ namespace DAL.MySql.Entity
             DbBase.AddParameters("@Startime", Startime, DbType.DateTime);
             DbBase.AddParameters("@Endtime", Endtime, DbType.DateTime);
             List<Model.Entity.hour_log> list = new List<Model.Entity.hour_log>();
-            Model.Entity.hour_log model = new Model.Entity.hour_log();
             DataSet ds = DbBase.Query(strSql.ToString());
             if (ds.Tables.Count > 0)
             {
@@ -252,7 +251,7 @@ namespace DAL.MySql.Entity
                 {
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        model = new Model.Entity.hour_log();
+                        Model.Entity.hour_log model = new Model.Entity.hour_log();
                         if (ds.Tables[0].Rows[i]["id"] != null && ds.Tables[0].Rows[i]["id"].ToString() != "")
                         {
                             model.id = ds.Tables[0].Rows[i]["id"].ToString();
