@@ -119,16 +119,19 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                 {
                     if (new MsgBox().Show(this, "每条短信长度已超过60，发送内容将会分为两条短信发送，确定发送吗？", "OkCancel", "question"))
                     {
-                        SaveMessage(sendDate, sendMessage);
+                        if (!SaveMessage(sendDate, sendMessage))
+                        {
+                            return;
+                        }
                     }
                     else
                     {
                         return;
                     }
                 }
-                else
+                else if (!SaveMessage(sendDate, sendMessage))
                 {
-                    SaveMessage(sendDate, sendMessage);
+                    return;
                 }
 
                 if (new MsgBox().Show(this, "活动预约发送成功！", "Ok", "success"))
@@ -440,7 +443,7 @@ namespace EarlyEducationMaster.Com.Manage.Activity
             }
         }
 
-        private void SaveMessage(string sendTime, string sendMessage)
+        private bool SaveMessage(string sendTime, string sendMessage)
         {
             StringBuilder sendPhone = new StringBuilder("");
             List<BabyBean> baby = GetBabyBean();
@@ -482,11 +485,13 @@ namespace EarlyEducationMaster.Com.Manage.Activity
                 {
                     new MsgBox().Show(this, "短信队列保存失败，请仔细检查！", "Ok", "warning");
                 }
+                return isSave;
             }
             else
             {
                  new MsgBox().Show(this, "短信队列保存失败，请仔细检查！", "Ok", "warning");
             }
+            return false;
         }
 
         private void SetNullData()
