@@ -484,9 +484,16 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
 
                 //显示配课老师
                 List<Model.Entity.user> a4 = user_bll.GetModelList("");
+                // Selecting the lead teacher above has filled the list already; it is built again
+                // here with the blank item, still without the lead teacher.
+                comboBoxCooperateTeacher.Items.Clear();
                 comboBoxCooperateTeacher.Items.Add(new Common.ComboBoxItem.ListItem("", ""));
                 foreach (Model.Entity.user user in a4)
                 {
+                    if (user.id.Equals(curriculaTable.import_teacher))
+                    {
+                        continue;
+                    }
                     comboBoxCooperateTeacher.Items.Add(new Common.ComboBoxItem.ListItem(user.id, user.name));
                     if (null != curriculaTable.cooperate_teacher && curriculaTable.cooperate_teacher.Equals(user.id))
                     {
@@ -614,6 +621,12 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                 if (null != li_teacher_cooperate)
                 {
                     this.curriculaTable.cooperate_teacher = li_teacher_cooperate.Value.ToString();
+                }
+                else if (null != li_teacher_import && this.curriculaTable.import_teacher == this.curriculaTable.cooperate_teacher)
+                {
+                    // The kept assistant has just been made lead teacher, whom the assistant list
+                    // leaves out.
+                    this.curriculaTable.cooperate_teacher = "";
                 }
             }
             else
