@@ -172,9 +172,9 @@ namespace Model.Bean
         {
             bool result = false;
             CurrentPage += 1;
-            RecordNo = PageSize * (CurrentPage - 1);
             if (CurrentPage <= PageCount)
             {
+                RecordNo = PageSize * (CurrentPage - 1);
                 result = true;
             }
             else
