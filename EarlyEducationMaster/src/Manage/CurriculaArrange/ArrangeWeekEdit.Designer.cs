@@ -548,7 +548,12 @@ namespace EarlyEducationMaster.Com.Manage.CurriculaArrange
                         {
                             objStr += ";";
                         }
-                        listViewIntegraArranges.Items.Add(EncapObejct(objStr));
+                        // A slot now taken by another class is refused, as when it is added.
+                        ListViewItem itm = EncapObejct(objStr);
+                        if (itm != null)
+                        {
+                            listViewIntegraArranges.Items.Add(itm);
+                        }
                     }
                 }
 
