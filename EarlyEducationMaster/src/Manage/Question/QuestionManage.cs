@@ -656,6 +656,9 @@ namespace EarlyEducationMaster.Com.Manage.Question
                 if (dataSource != null)
                 {
                     this.bindingSourceQuestion.DataSource = new BindingCollection<QuestionBean>(dataSource.ToList<QuestionBean>());
+                    // The rebound rows come without ticks, so nothing stays selected.
+                    this.selectQuestions.Clear();
+                    this.UpdateEditDeleteButtonStatus();
                 }
             }
         }
@@ -702,8 +705,9 @@ namespace EarlyEducationMaster.Com.Manage.Question
 
       
         /// <summary>
-        /// The only place selectQuestions gains or loses entries. It runs on every tick write made
-        /// in this class, so the value is always a bool set by this code.
+        /// The only place selectQuestions gains or loses single entries; a rebind of the rows empties
+        /// it. It runs on every tick write made in this class, so the value is always a bool set by
+        /// this code.
         /// </summary>
         private void dataGridViewQuestion_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -858,6 +862,9 @@ namespace EarlyEducationMaster.Com.Manage.Question
             // Take the upper bound, then Skip the records before the page. For example, with
             // PageSize 15, page 2 and RecordNo 15, Take(30).Skip(15) yields rows 16 to 30.
             this.bindingSourceQuestion.DataSource = this.ListQAuestion.Take<QuestionBean>(maxIndex).Skip<QuestionBean>(minIndex).ToList<QuestionBean>();
+            // The page's rows come without ticks, so nothing stays selected.
+            this.selectQuestions.Clear();
+            this.UpdateEditDeleteButtonStatus();
             this.DisplayPageInfo();
             this.pbLoading.Visible = false;
         }
