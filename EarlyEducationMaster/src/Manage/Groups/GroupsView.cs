@@ -416,8 +416,11 @@ namespace EarlyEducationMaster.Com.Manage.Groups
                 {
                     entity.name = name;
                     entity.manageuser = managerItem.Value.ToString();
-                    entity.createuser = createuser;
-                    entity.createdate = SystemTimer.GetServerDateTimer();
+                    if (isAdd)
+                    {
+                        entity.createuser = createuser;
+                        entity.createdate = SystemTimer.GetServerDateTimer();
+                    }
                 }
                 else
                 {
