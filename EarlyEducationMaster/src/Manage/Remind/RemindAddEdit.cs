@@ -987,7 +987,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
                 msg.Show(this, "不能大于24小时！", "Ok", "warning");
                 flagBool = false;
             }
-            else if (hour == 24 && minute > 0)
+            else if (hour == 24)
             {
                 Tools.MsgBox msg = new Tools.MsgBox();
                 msg.Show(this, "不能大于24小时！", "Ok", "warning");

@@ -332,8 +332,8 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
         }
 
         /// <summary>
-        /// Exactly 24:00 is accepted, while 24:01 and 25:00 are rejected. The mask admits digits
-        /// only, so no negative values arrive here.
+        /// 24:00 and later are rejected, as the slot's name must parse as a time of day. The mask
+        /// admits digits only, so no negative values arrive here.
         /// </summary>
         private bool CheckTimeFormat(int hour, int minute)
         {
@@ -343,7 +343,7 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 new MsgBox().Show(this, "不能大于24小时！", "Ok", "warning");
                 return false;
             }
-            if ((hour == 24) && (minute > 0))
+            if (hour == 24)
             {
                 new MsgBox().Show(this, "不能大于24小时！", "Ok", "warning");
                 return false;
