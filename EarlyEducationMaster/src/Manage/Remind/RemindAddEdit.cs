@@ -852,7 +852,8 @@ namespace EarlyEducationMaster.Com.Manage.Remind
 
         /// <summary>
         /// Saves the typed content as a type "2" template titled with the theme. Returns its id, or
-        /// an empty string when the length check fails or Add returns false.
+        /// an empty string when the length check fails, the overwrite is declined or Add returns
+        /// false.
         /// </summary>
         public string AddContent()
         {
@@ -867,7 +868,7 @@ namespace EarlyEducationMaster.Com.Manage.Remind
                 return String.Empty;
             }
             // Confirming deletes every template with this title before the new one is added.
-            // Declining keeps them and still adds the new template under the same title.
+            // Declining keeps them and adds nothing, so the save stops.
             if (this.CheckTitle(EditTitleText))
             {
                 string overContent = "内容[name]已存在，是否覆盖？".Replace("[name]", " " + EditTitleText + " ");
@@ -875,6 +876,10 @@ namespace EarlyEducationMaster.Com.Manage.Remind
                 if (msg.Show(this, overContent, "OkCancel", "question"))
                 {
                     this.remind_content_bll.DeleteByTile(EditTitleText);
+                }
+                else
+                {
+                    return String.Empty;
                 }
             }
             Model.Entity.remind_content content = new Model.Entity.remind_content();

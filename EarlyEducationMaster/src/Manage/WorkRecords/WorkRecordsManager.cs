@@ -116,6 +116,10 @@ namespace EarlyEducationMaster.Com.Manage.WorkRecords
                 {
                     this.remind_content_bll.DeleteByTile(title);
                 }
+                else
+                {
+                    return string.Empty;
+                }
             }
             Model.Entity.remind_content model = new Model.Entity.remind_content();
             // Format "N" gives 32 hex digits with no hyphens.
