@@ -413,17 +413,30 @@ namespace EarlyEducationMaster.Tests
                     Assert.Equal("满意,1", Db.Scalar("select title from answer where question_id=@p0 and baby_id=@p1", questionId, babyId));
                     Ui.Loaded(list);
 
+                    // a click on another column's header rebinds the page without its ticks, and nothing stays ticked
+                    ToolStripButton batchDelete = Ui.Get<ToolStripButton>(list, "buttonBatchDelete");
                     Ui.Click(list, "button_sele_Click");
+                    Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+                    Ui.Call(list, "dataGridViewQuestion_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(2, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.False(batchDelete.Enabled);
                     Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                     Ui.Step(() => Ui.Click(list, "buttonBatchDelete_Click"), ok: true);
                     Assert.Null(Db.Scalar("select id from question where id=@p0", questionId));
                     Assert.Null(Db.Scalar("select id from answer where question_id=@p0", questionId));
+
+                    // a tick on the first page is dropped with the page when the list moves to the next one
+                    for (int i = 0; i < 16; i++)
+                        Db.Exec("insert into question (id, type, name, remark, organ_id) values (@p0, '2', @p1, '', 'organ-demo')", NewId(), name + i);
+                    Ui.Click(list, "button_sele_Click");
+                    Ui.Call(list, "dataGridViewQuestion_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+                    Ui.Click(list, "bindingNavigatorMoveNextItem_Click");
+                    Assert.False(batchDelete.Enabled);
                     list.Close();
                 });
             }
             finally
             {
-                Db.Exec("delete from answer where question_id in (select id from question where name=@p0); delete from question where name=@p0; delete from baby where id=@p1; delete from user where id=@p1", name, babyId);
+                Db.Exec("delete from answer where question_id in (select id from question where name=@p0); delete from question where name like concat(@p0, '%'); delete from baby where id=@p1; delete from user where id=@p1", name, babyId);
             }
         }
     }

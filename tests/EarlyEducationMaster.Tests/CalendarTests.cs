@@ -151,6 +151,14 @@ namespace EarlyEducationMaster.Tests
                     {
                         CheckedListBox babies = Ui.Get<CheckedListBox>(f, "checkedListBoxUnSendBaby");
                         babies.SetItemChecked(0, true);
+                        // an empty template queues nothing, so the dialog reports that and stays open
+                        MyTextBox template = Ui.Get<MyTextBox>(f, "myTextBoxMessage");
+                        string text = template.Text;
+                        template.Text = "";
+                        string refused = Act(() => Ui.Click(f, "buttonSendMessage_Click"));
+                        Assert.Contains("短信队列保存失败", refused);
+                        Assert.DoesNotContain("活动预约发送成功", refused);
+                        template.Text = text;
                         Act(() => Ui.Click(f, "buttonSendMessage_Click"));
                     });
                     var row = Db.Table("select send_phone, send_content, send_time from message_queue where obj_id = @p0", id).Rows.Cast<System.Data.DataRow>().Single();
@@ -309,6 +317,22 @@ namespace EarlyEducationMaster.Tests
                     Ui.Get<DateTimePicker>(other, "dateTimePickerEnd").Value = end;
                     Assert.Contains("已经被其他班级占用", AddSlot(other, begin, "01", room));
                     Assert.Equal("", other.arrangeDateHashtable2[(int)begin.DayOfWeek + 1]);
+
+                    // a slot taken in a free week is refused when the dates then reach a taken one, and its week opens without it
+                    ArrangeAddEdit third = new ArrangeAddEdit();
+                    Ui.Get<DateTimePicker>(third, "dateTimePickerBegin").Value = begin.AddDays(-14);
+                    Ui.Get<DateTimePicker>(third, "dateTimePickerEnd").Value = begin.AddDays(-8);
+                    Assert.Equal("", AddSlot(third, begin, "01", room));
+                    Ui.Get<DateTimePicker>(third, "dateTimePickerEnd").Value = end;
+                    LinkLabel week = Ui.Get<ComboBox>(third, "comboBoxArrange").Parent.Controls.OfType<LinkLabel>().First(l => (int)l.Tag == (int)begin.DayOfWeek + 1);
+                    int listed = -1;
+                    string refused = string.Join("|", Ui.Step(() => Ui.Call(third, "linkLabelWeek_LinkClicked", week, Link()), onDialog: f =>
+                    {
+                        listed = Ui.Get<ListView>(f, "listViewIntegraArranges").Items.Count;
+                        f.Close();
+                    }));
+                    Assert.Contains("已经被其他班级占用", refused);
+                    Assert.Equal(0, listed);
                 }
                 finally
                 {
@@ -344,16 +368,29 @@ namespace EarlyEducationMaster.Tests
             {
                 string name = Fresh("早教课");
                 DateTime future = DateTime.Today.AddDays(3), past = DateTime.Today.AddDays(-3);
-                string coming = AddSession(name, future), held = AddSession(name, past);
+                string coming = AddSession(name, future), held = AddSession(name, past), assistant = Fresh("tch");
+                Db.Exec("insert into user(id,name,login_name,is_lock,createdate,is_system,organ_id) values(@p0,@p0,@p0,0,now(),0,'organ-demo')", assistant);
+                Db.Exec("update curricula_table set import_teacher = 'user-teacher', cooperate_teacher = @p0 where id = @p1", assistant, coming);
                 try
                 {
                     CurriculaTableView view = new CurriculaTableView();
                     view.Show();
+                    string[] assistants = null;
+                    object picked = null;
                     OpenSession(view, future, coming, f =>
                     {
+                        // the assistants listed are every user but the lead teacher, once each; the assistant made lead is no longer the assistant
+                        ComboBox cooperate = Ui.Get<ComboBox>(f, "comboBoxCooperateTeacher"), lead = Ui.Get<ComboBox>(f, "comboBoxMostlyTeacher");
+                        assistants = cooperate.Items.Cast<Common.ComboBoxItem.ListItem>().Select(i => i.Value.ToString()).ToArray();
+                        picked = ((Common.ComboBoxItem.ListItem)cooperate.SelectedItem).Value;
+                        lead.SelectedIndex = lead.Items.Cast<Common.ComboBoxItem.ListItem>().ToList().FindIndex(i => i.Value.ToString() == assistant);
                         Ui.Get<MyTextBox>(f, "textBoxName").Text = name + "A";
                         Act(() => Ui.Click(f, "buttonSubmit_Click"));
                     });
+                    Assert.Equal(assistants.Distinct(), assistants);
+                    Assert.DoesNotContain("user-teacher", assistants);
+                    Assert.Equal(assistant, picked);
+                    Assert.Equal("", Db.Scalar("select cooperate_teacher from curricula_table where id = @p0 and import_teacher = @p1", coming, assistant));
                     Assert.Equal(name + "A", Db.Scalar("select arrangename from curricula_table where id = @p0", coming));
                     Assert.Contains(Ui.Get<DayScheduleControl>(view, "dayScheduleControl").Appointments, a => a.Subject == name + "A(12-24)");
 
@@ -384,6 +421,7 @@ namespace EarlyEducationMaster.Tests
                     Db.Exec("delete from clazz_appraise where arrange_id = @p0", held);
                     Db.Exec("delete from curricula_arrange where id in (select arrange_id from curricula_table where arrangename like @p0)", name + "%");
                     Db.Exec("delete from curricula_table where arrangename like @p0", name + "%");
+                    Db.Exec("delete from user where id = @p0", assistant);
                 }
             });
         }

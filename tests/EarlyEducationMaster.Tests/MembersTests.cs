@@ -531,6 +531,28 @@ namespace EarlyEducationMaster.Tests
                         f.Close();
                     } },
             }));
+            // the title again: declining to overwrite its template saves nothing; 24:00 is no time of day
+            List<string> declined = null, late = null;
+            Ui.Sta(() =>
+            {
+                WorkRecordsManager f = new WorkRecordsManager();
+                f.Show();
+                ComboBox time = Ui.Get<ComboBox>(f, "comboBoxTime");
+                Ui.WaitFor(() => time.Items.Count > 0 && Ui.Get<ComboBox>(f, "comboBoxContent").Items.Count > 0);
+                Ui.Loaded(f);
+                Ui.Get<TextBox>(f, "txtTile").Text = title;
+                Ui.Get<TextBox>(f, "txtContent").Text = "请记得回访";
+                time.SelectedIndex = time.FindStringExact("18:00");
+                Ui.Get<DateTimePicker>(f, "dateTimePickerBegin").Value = DateTime.Today.AddDays(1);
+                declined = Ui.Step(() => Ui.Call(f, "buttonAddRemind_LinkClicked", f, null), false);
+                Ui.Get<MaskedTextBox>(f, "maskedTextBoxOtherTime").Text = "24:00";
+                late = Ui.Step(() => Ui.Click(f, "buttonSaveOtherTime_Click"));
+                Db.Exec("delete from dict_code_item where code_id = 'code-RemindTime' and name = '24:00'");
+                f.Close();
+            });
+            Shown(declined, "是否覆盖");
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from remind_content where title = @p0", title)));
+            Shown(late, "不能大于24小时！");
             Shown(shown, "提醒保存成功！", "提醒保存成功！");
             Assert.Equal(customer, listed);
             Assert.Equal(((DateTime)Db.Scalar("select createdate from custom where id = @p0", customId)).ToString("yyyy-MM-dd HH:mm:ss"), created);

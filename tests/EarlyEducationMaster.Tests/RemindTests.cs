@@ -99,7 +99,7 @@ namespace EarlyEducationMaster.Tests
         public void ReminderSaved_BuildsItsQueue_AndAnEmptyThemeIsRefused()
         {
             DateTime tomorrow = DateTime.Today.AddDays(1);
-            List<string> refused = null, saved = null;
+            List<string> refused = null, saved = null, declined = null, late = null;
             Ui.Sta(() =>
             {
                 RemindAddEdit form = new RemindAddEdit();
@@ -111,9 +111,26 @@ namespace EarlyEducationMaster.Tests
                 refused = Ui.Step(() => Ui.Click(form, "buttonDefine_Click"));
                 Ui.Get<MyTextBox>(form, "textBoxTheme").Text = tag + "上课";
                 saved = Ui.Step(() => Ui.Click(form, "buttonDefine_Click"));
+                // the same theme again: declining to overwrite its template saves nothing
+                form = new RemindAddEdit();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dateTimePickerBeginDate").Value = tomorrow;
+                time = Ui.Get<ComboBox>(form, "comboBoxTime");
+                time.SelectedItem = time.Items.Cast<ListItem>().Single(i => i.Text == "08:00");
+                Ui.Get<MyTextBox>(form, "richTextBoxRemark").Text = "明早八点上课";
+                Ui.Get<MyTextBox>(form, "textBoxTheme").Text = tag + "上课";
+                declined = Ui.Step(() => Ui.Click(form, "buttonDefine_Click"), ok: false);
+                // 24:00 is no time of day
+                Ui.Get<MaskedTextBox>(form, "maskedTextBoxOtherTime").Text = "24:00";
+                late = Ui.Step(() => Ui.Click(form, "buttonSaveOtherTime_Click"));
+                Db.Exec("delete from dict_code_item where code_id = 'code-RemindTime' and name = '24:00'");
+                form.Close();
             });
             Assert.Contains("提醒主题不能为空！", refused.Single());
             Assert.Contains("提醒信息保存成功！", saved.Last());
+            Assert.Contains("是否覆盖", declined.Single());
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from remind_content where title = @p0", tag + "上课")));
+            Assert.Contains("不能大于24小时！", late.Single());
             System.Data.DataTable queue = Db.Table("select q.* from remind_queue q join remind r on r.id = q.remind_id where r.theme = @p0", tag + "上课");
             Assert.Equal(1, queue.Rows.Count);
             Assert.Equal(LoginInfo.loginUser.id, queue.Rows[0]["reminduser"]);
@@ -237,6 +254,11 @@ namespace EarlyEducationMaster.Tests
                 Ui.Step(() => Ui.Call(view, "linkLabelAddGroup_LinkClicked", view, null));
                 Action selectGroup = () => Ui.Get<ListView>(view, "listViewGroups").Items.Cast<ListViewItem>()
                     .Single(i => ((Model.Entity.groups)i.Tag).name == tag + "周六班").Selected = true;
+                // an edit keeps who created the group and when
+                Db.Exec("update groups set createdate = '2020-01-02', createuser = 'user-teacher' where name = @p0", tag + "周六班");
+                Ui.Click(view, "buttonSearch_Click");
+                selectGroup();
+                Ui.Step(() => Ui.Call(view, "linkLabelUpdateGroup_LinkClicked", view, null));
                 selectGroup();
                 Ui.Step(() => Ui.Call(view, "linkLabelAddBaby_LinkClicked", view, null), onDialog: f =>
                 {
@@ -258,6 +280,8 @@ namespace EarlyEducationMaster.Tests
                 view.Close();
             });
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from baby_groups g join groups p on p.id = g.groups_id where p.name = @p0 and g.baby_id = @p1", tag + "周六班", babyId)));
+            Assert.Equal(new DateTime(2020, 1, 2), Db.Scalar("select createdate from groups where name = @p0", tag + "周六班"));
+            Assert.Equal("user-teacher", Db.Scalar("select createuser from groups where name = @p0", tag + "周六班"));
             Assert.Equal("小明" + tag + "<" + phone + ">;", recipients);
             Assert.Contains("短信发送成功！", smsShown.Single());
             Assert.Contains(phone + "\t" + tag + "周六上课", Since("sms.log", smsMark));
