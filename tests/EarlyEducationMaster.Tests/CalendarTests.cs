@@ -272,12 +272,17 @@ namespace EarlyEducationMaster.Tests
             }
         }
 
+        /// <summary>The arrangement screen's link to the week setting of day's weekday.</summary>
+        private static LinkLabel WeekLink(ArrangeAddEdit arrange, DateTime day)
+        {
+            return Ui.Get<ComboBox>(arrange, "comboBoxArrange").Parent.Controls.OfType<LinkLabel>().First(l => (int)l.Tag == (int)day.DayOfWeek + 1);
+        }
+
         /// <summary>Opens the week setting of the arrangement screen for the weekday of day and adds one slot.</summary>
         private static string AddSlot(ArrangeAddEdit arrange, DateTime day, string time, string room)
         {
             string shown = "";
-            LinkLabel week = Ui.Get<ComboBox>(arrange, "comboBoxArrange").Parent.Controls.OfType<LinkLabel>().First(l => (int)l.Tag == (int)day.DayOfWeek + 1);
-            Ui.Step(() => Ui.Call(arrange, "linkLabelWeek_LinkClicked", week, Link()), onDialog: f =>
+            Ui.Step(() => Ui.Call(arrange, "linkLabelWeek_LinkClicked", WeekLink(arrange, day), Link()), onDialog: f =>
             {
                 ComboBox times = Ui.Get<ComboBox>(f, "comboBoxArrangeTime"), rooms = Ui.Get<ComboBox>(f, "comboBoxArrangeRoom");
                 Ui.WaitFor(() => rooms.Items.Count >= 2);
@@ -324,9 +329,8 @@ namespace EarlyEducationMaster.Tests
                     Ui.Get<DateTimePicker>(third, "dateTimePickerEnd").Value = begin.AddDays(-8);
                     Assert.Equal("", AddSlot(third, begin, "01", room));
                     Ui.Get<DateTimePicker>(third, "dateTimePickerEnd").Value = end;
-                    LinkLabel week = Ui.Get<ComboBox>(third, "comboBoxArrange").Parent.Controls.OfType<LinkLabel>().First(l => (int)l.Tag == (int)begin.DayOfWeek + 1);
                     int listed = -1;
-                    string refused = string.Join("|", Ui.Step(() => Ui.Call(third, "linkLabelWeek_LinkClicked", week, Link()), onDialog: f =>
+                    string refused = string.Join("|", Ui.Step(() => Ui.Call(third, "linkLabelWeek_LinkClicked", WeekLink(third, begin), Link()), onDialog: f =>
                     {
                         listed = Ui.Get<ListView>(f, "listViewIntegraArranges").Items.Count;
                         f.Close();
